@@ -1,0 +1,26 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+/// <summary>
+/// Shows the stored "zestaw" value as "x" plus the number, and keeps it in the static ile; a
+/// missing key reads as 0, giving "x0".
+/// </summary>
+[Serializable]
+public class gra_mnoznik : MonoBehaviour
+{
+    [NonSerialized]
+    public static int ile = 0;
+
+    public virtual void Start()
+    {
+        ile = PlayerPrefs.GetInt("zestaw");
+        this.gameObject.GetComponent<GUIText>().text = RuntimeServices.op_Addition("x", PlayerPrefs.GetInt("zestaw").ToString());
+        return;
+    }
+
+    public virtual void Main()
+    {
+        return;
+    }
+}

@@ -1,13 +1,37 @@
 using UnityEngine;
 
+/// <summary>
+/// High sensor under the runner: dotklo is true while it touches ground or stairs, and touching
+/// them during a high jump ends it with a roll.
+/// </summary>
 public class game_czywysoko : MonoBehaviour {
 	public GameObject gracz;
 	public GameObject koles;
 	public GameObject kamerapod;
 	public GameObject kameramegaskok;
 	/// <summary>
-	/// Read by control before a high jump; set elsewhere.
+	/// Read by control before a high jump.
 	/// </summary>
 	[System.NonSerialized]public static bool dotklo;
 	public AudioClip fikolek;
+
+	void Start () {
+		dotklo = false;
+	}
+
+	void OnTriggerEnter (Collider other) {
+		if (other.gameObject.tag == "grunt" || other.gameObject.tag == "schody") {
+			dotklo = true;
+			if (control.wysokiskok) {
+				kameramegaskok.GetComponent <Animation>().Play ("kameraskok_stop");
+				koles.GetComponent <Animator>().SetTrigger ("k_turlanie1");
+				GetComponent <AudioSource>().PlayOneShot (fikolek);
+				control.wysokiskok = false;
+			}
+		}
+	}
+
+	void OnTriggerExit (Collider other) {
+		if (other.gameObject.tag == "grunt" || other.gameObject.tag == "schody") dotklo = false;
+	}
 }

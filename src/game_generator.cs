@@ -3,7 +3,6 @@ using System.Collections;
 using Boo.Lang;
 using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 using Object = System.Object;
 
 /// <summary>

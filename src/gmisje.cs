@@ -44,8 +44,8 @@ public class gmisje : UnityEngine.MonoBehaviour
         // stops once another script sets it false.
         bool x = true;
         // The set number is cached here for dawaj and the set banner, while the loop below reads
-        // the key again; both come from the same key, and a missing key gives 0, which matches no
-        // set.
+        // the key again; both come from the same key, which game_czyzderzenie writes on a first
+        // run before this Start.
         zestaw = ((System.Byte)(UnityEngine.PlayerPrefs.GetInt("zestaw")));
         // Both records are read once per run, so a record beaten during the run does not raise the
         // bar again until the next Start.
@@ -72,9 +72,8 @@ public class gmisje : UnityEngine.MonoBehaviour
         {
             // Each set restores the done flags for its three goals from keys like "1a", "1b", "1c"
             // (value 1 means done). For star or points goals it also loads the stored target into
-            // left1, left2 or left3 from the key with an "l" suffix. If that key is missing,
-            // PlayerPrefs.GetInt returns 0, and the goal completes on the first check because 0
-            // minus anything not negative is at most 0.
+            // left1, left2 or left3 from the key with an "l" suffix, which
+            // game_czyzderzenie.sprawdzaj writes on a first run and ustawreszty lowers after each.
             int i = UnityEngine.PlayerPrefs.GetInt("zestaw");
             if (i == 1)
             {

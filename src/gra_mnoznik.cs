@@ -3,8 +3,8 @@ using UnityEngine;
 using Boo.Lang.Runtime;
 
 /// <summary>
-/// Shows the stored "zestaw" value as "x" plus the number, and keeps it in the static ile; a
-/// missing key reads as 0, giving "x0".
+/// Shows the stored "zestaw" value as "x" plus the number, and keeps it in the static ile;
+/// game_czyzderzenie writes the first set before this Start reads it.
 /// </summary>
 [Serializable]
 public class gra_mnoznik : MonoBehaviour

@@ -29,6 +29,8 @@ public static class Polecenia
 
 	public static void Start()
 	{
+		klatka = 1f / 60;
+		dotkniete.Clear();
 		Sceny.Zarejestruj();
 		Engine.LoadScene(0);
 	}

@@ -49,6 +49,7 @@ namespace UnityEngine
 		internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
 		static readonly List<Coroutine> routines = new List<Coroutine>();
 		static readonly List<GameObject[]> contacts = new List<GameObject[]>();
+		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 		static readonly Dictionary<int, Action> scenes = new Dictionary<int, Action>();
 		static bool building;
 		static int? nextLevel;
@@ -137,7 +138,9 @@ namespace UnityEngine
 		/// </summary>
 		public static void Send(MonoBehaviour mb, string message, Collider other)
 		{
-			MethodInfo m = mb.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+			MethodInfo m;
+			var klucz = (mb.GetType(), message);
+			if (!methods.TryGetValue(klucz, out m)) methods[klucz] = m = mb.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 			if (m == null) return;
 			object wynik;
 			try

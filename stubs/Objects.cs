@@ -86,7 +86,8 @@ namespace UnityEngine
 
 		public void SetActive(bool value)
 		{
-			Engine.Say((value ? "show " : "hide ") + name);
+			// Copies made while the course is built come and go without a line each.
+			if (!name.EndsWith("(Clone)")) Engine.Say((value ? "show " : "hide ") + name);
 			activeSelf = value;
 			if (value) Engine.Awaken(this);
 			else Engine.StopInactive();

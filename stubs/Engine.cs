@@ -12,7 +12,7 @@ namespace UnityEngine
 	{
 		internal MonoBehaviour owner;
 		internal IEnumerator kroki;
-		internal float budzik;
+		internal double budzik;
 		internal int klatka;
 	}
 
@@ -53,7 +53,7 @@ namespace UnityEngine
 		static readonly Dictionary<int, Action> scenes = new Dictionary<int, Action>();
 		static bool building;
 		static int? nextLevel;
-		static float fixedTime;
+		static double fixedTime;
 		internal static int level;
 		internal static int frame;
 
@@ -190,7 +190,7 @@ namespace UnityEngine
 				Report(e);
 				return false;
 			}
-			if (c.kroki.Current is WaitForSeconds w) c.budzik = Time.time + w.seconds;
+			if (c.kroki.Current is WaitForSeconds w) c.budzik = Time.zegar + w.seconds;
 			else c.klatka = frame + 1;
 			return true;
 		}
@@ -225,7 +225,7 @@ namespace UnityEngine
 		{
 			frame++;
 			Time.deltaTime = dt * Time.timeScale;
-			Time.time += Time.deltaTime;
+			Time.zegar += Time.deltaTime;
 			foreach (MonoBehaviour mb in behaviours.ToList())
 			{
 				if (!mb.started && mb.awoken && mb.enabled && Live(mb))
@@ -234,7 +234,7 @@ namespace UnityEngine
 					Send(mb, "Start", null);
 				}
 			}
-			while (fixedTime + FixedStep <= Time.time + 1e-5f)
+			while (fixedTime + FixedStep <= Time.zegar + 1e-6)
 			{
 				fixedTime += FixedStep;
 				FixedUpdate();
@@ -251,7 +251,7 @@ namespace UnityEngine
 					routines.Remove(c);
 					continue;
 				}
-				bool pora = c.kroki.Current is WaitForSeconds ? Time.time + 1e-5f >= c.budzik : frame >= c.klatka;
+				bool pora = c.kroki.Current is WaitForSeconds ? Time.zegar + 1e-6 >= c.budzik : frame >= c.klatka;
 				if (pora && !Step(c)) routines.Remove(c);
 			}
 			Input.EndFrame();

@@ -124,8 +124,15 @@ namespace UnityEngine
 
 	public static class Time
 	{
+		internal static double zegar;
+
 		public static float deltaTime { get; internal set; }
-		public static float time { get; internal set; }
+
+		public static float time
+		{
+			get { return (float)zegar; }
+		}
+
 		public static float timeScale = 1;
 	}
 

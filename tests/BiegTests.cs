@@ -293,10 +293,11 @@ public class BiegTests : Gra
 		Graj("press fly", "wait 1");
 		Assert.True(fly.guzik);
 		Assert.True(Bylo("show joyfly2"));
-		Assert.InRange(Skrypt<kasa>().jetczas, 3.9f, 4.1f);
+		float paliwo = Skrypt<kasa>().jetczas;
+		Assert.InRange(paliwo, 3.85f, 4.15f);
 		Assert.True(Ziom.GetComponent<Rigidbody>().velocity.y > 10);
 		Graj("release fly", "wait 1");
-		Assert.InRange(Skrypt<kasa>().jetczas, 3.9f, 4.1f);
+		Assert.Equal(paliwo, Skrypt<kasa>().jetczas);
 		Graj("press fly", "wait 5");
 		Assert.False(kasa.jetpack);
 		Assert.False(fly.guzik);

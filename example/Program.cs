@@ -68,7 +68,8 @@ public static class Polecenia
 			klatka = 1f / float.Parse(s[1], CultureInfo.InvariantCulture);
 			break;
 		case "add":
-			new GameObject(s[1]).AddComponent(Sceny.Skrypt(s[1]));
+			if (Sceny.Skrypt(s[1]) == null) Engine.Say("no script " + s[1]);
+			else new GameObject(s[1]).AddComponent(Sceny.Skrypt(s[1]));
 			break;
 		case "prefs":
 			foreach (KeyValuePair<string, int> p in PlayerPrefs.All) Engine.Say("pref " + p.Key + "=" + p.Value);
@@ -104,7 +105,7 @@ public static class Polecenia
 	static GameObject Trzymajacy(string skrypt)
 	{
 		Type t = Sceny.Skrypt(skrypt);
-		return Engine.Objects.FirstOrDefault(o => o.activeInHierarchy && t != null && o.GetComponent(t) != null);
+		return t == null ? null : Engine.Objects.FirstOrDefault(o => o.activeInHierarchy && o.GetComponent(t) != null);
 	}
 
 	/// <summary>

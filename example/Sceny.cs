@@ -126,7 +126,7 @@ public static class Sceny
 
 	public static Type Skrypt(string nazwa)
 	{
-		return gra.GetType(nazwa) ?? typeof(Engine).Assembly.GetType("UnityEngine." + nazwa);
+		return gra.GetType(nazwa);
 	}
 
 	/// <summary>

@@ -98,7 +98,7 @@ namespace UnityEngine
 
 	public class Animator : Behaviour
 	{
-		public readonly Dictionary<string, float> floats = new Dictionary<string, float>();
+		readonly Dictionary<string, float> liczby = new Dictionary<string, float>();
 
 		public void SetTrigger(string name)
 		{
@@ -107,7 +107,7 @@ namespace UnityEngine
 
 		public void SetFloat(string name, float value)
 		{
-			floats[name] = value;
+			liczby[name] = value;
 		}
 	}
 

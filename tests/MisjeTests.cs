@@ -24,6 +24,7 @@ public class MisjeTests : Gra
 		Graj("touch kasa star", "wait 1.1");
 		Assert.Equal(1, Ile(Gwiazda));
 		Assert.Equal(1, Pref("1c"));
+		Assert.Equal(1, Ile("show newdistance"));
 		Graj("touch kasa star", "wait 2");
 		Assert.Equal(1, Ile(Gwiazda));
 	}
@@ -57,9 +58,9 @@ public class MisjeTests : Gra
 		Assert.Contains(Engine.Lines, l => l.StartsWith("sound game_czyzderzenie: dup"));
 		Assert.Equal(43, Pref("bank"));
 		Assert.False(Bylo("show wyniki"));
-		int dystans = liczpkt.dystans;
 		Graj("wait 3");
 		Assert.True(Bylo("show wyniki"));
+		int dystans = liczpkt.dystans;
 		Graj("wait 6");
 		int punkty = (dystans + 3) * 1;
 		Assert.Equal(dystans, liczpkt.dystans);
@@ -129,5 +130,6 @@ public class MisjeTests : Gra
 		Assert.Equal(0, Application.loadedLevel);
 		Assert.Equal(1, Pref("wylaczintro"));
 		Assert.Equal(1, Ile("animation kamerabaza: kamera_intro"));
+		Assert.Equal(liczpkt.dystans, Pref("recpoints"));
 	}
 }

@@ -30,7 +30,7 @@ namespace UnityEngine
 		/// </summary>
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
 		{
-			GameObject source = original as GameObject ?? (original as Component).gameObject;
+			GameObject source = original as GameObject;
 			GameObject copy = new GameObject(source.name + "(Clone)") { tag = source.tag };
 			copy.activeSelf = source.activeSelf;
 			copy.transform.position = position;
@@ -50,8 +50,7 @@ namespace UnityEngine
 				}
 			}
 			Engine.Awaken(copy);
-			if (original is GameObject) return copy as T;
-			return copy.GetComponent(original.GetType()) as T;
+			return copy as T;
 		}
 
 		public override string ToString()

@@ -59,7 +59,7 @@ namespace UnityEngine
 
 		public static IEnumerable<GameObject> Objects
 		{
-			get { return objects.Where(o => !o.destroyed); }
+			get { return objects; }
 		}
 
 		public static void Say(string line)
@@ -136,7 +136,7 @@ namespace UnityEngine
 		/// Calls the message on the behaviour whatever its access, with the collider where the
 		/// method takes one; a method that returns IEnumerator runs as a coroutine.
 		/// </summary>
-		public static void Send(MonoBehaviour mb, string message, Collider other)
+		static void Send(MonoBehaviour mb, string message, Collider other)
 		{
 			MethodInfo m;
 			var klucz = (mb.GetType(), message);
@@ -239,10 +239,7 @@ namespace UnityEngine
 				fixedTime += FixedStep;
 				FixedUpdate();
 			}
-			foreach (MonoBehaviour mb in behaviours.ToList())
-			{
-				if (mb.started && mb.enabled && Live(mb)) Send(mb, "Update", null);
-			}
+			Broadcast("Update");
 			foreach (Coroutine c in routines.ToList())
 			{
 				if (!routines.Contains(c)) continue;
@@ -258,12 +255,20 @@ namespace UnityEngine
 			if (nextLevel.HasValue) LoadScene(nextLevel.Value);
 		}
 
-		static void FixedUpdate()
+		/// <summary>
+		/// Sends the message to every started, enabled and live behaviour.
+		/// </summary>
+		static void Broadcast(string message)
 		{
 			foreach (MonoBehaviour mb in behaviours.ToList())
 			{
-				if (mb.started && mb.enabled && Live(mb)) Send(mb, "FixedUpdate", null);
+				if (mb.started && mb.enabled && Live(mb)) Send(mb, message, null);
 			}
+		}
+
+		static void FixedUpdate()
+		{
+			Broadcast("FixedUpdate");
 			foreach (GameObject o in objects.ToList())
 			{
 				Rigidbody rb = o.GetComponent<Rigidbody>();

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// High sensor under the runner: dotklo is true while it touches ground or stairs, and touching
-/// them during a high jump ends it with a roll.
+/// them during a high jump ends it with a roll; after a crash it does nothing.
 /// </summary>
 public class game_czywysoko : MonoBehaviour {
 	public GameObject gracz;
@@ -17,10 +17,11 @@ public class game_czywysoko : MonoBehaviour {
 
 	void Start () {
 		dotklo = false;
+		control.wysokiskok = false;
 	}
 
 	void OnTriggerEnter (Collider other) {
-		if (other.gameObject.tag == "grunt" || other.gameObject.tag == "schody") {
+		if (!biegnie.uderzyl && (other.gameObject.tag == "grunt" || other.gameObject.tag == "schody")) {
 			dotklo = true;
 			if (control.wysokiskok) {
 				kameramegaskok.GetComponent <Animation>().Play ("kameraskok_stop");
@@ -32,6 +33,6 @@ public class game_czywysoko : MonoBehaviour {
 	}
 
 	void OnTriggerExit (Collider other) {
-		if (other.gameObject.tag == "grunt" || other.gameObject.tag == "schody") dotklo = false;
+		if (!biegnie.uderzyl && (other.gameObject.tag == "grunt" || other.gameObject.tag == "schody")) dotklo = false;
 	}
 }

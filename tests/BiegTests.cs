@@ -396,5 +396,14 @@ public class BiegTests : Gra
 		Graj("leave game_czywysoko grunt", "touch game_czygrunt grunt", "swipe up", "leave game_czygrunt grunt", "wait 2.1");
 		Assert.False(game_czywysoko.dotklo);
 		Assert.Equal(2, Ile("animation kameramegaskok: kameraskok_start"));
+
+		// A crash during the high jump: the sensor no longer rolls, and the restart clears the jump.
+		Graj("touch game_czyzderzenie przeszkoda", "wait 5", "touch game_czywysoko grunt");
+		Assert.Equal(1, Ile("trigger koles: k_turlanie1"));
+		Graj("click koniec_restart", "wait 1");
+		Assert.False(control.wysokiskok);
+		Graj("touch game_czywysoko grunt");
+		Assert.Equal(1, Ile("animation kameramegaskok: kameraskok_stop"));
+		Assert.Equal(1, Ile("trigger koles: k_turlanie1"));
 	}
 }

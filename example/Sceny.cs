@@ -109,7 +109,8 @@ public static class Sceny
 		{
 			go.AddComponent<BloomOptimized>();
 			go.AddComponent<ColorCorrectionCurves>();
-			go.AddComponent<BlurOptimized>();
+			// The blur is off until game_czyzderzenie turns it on at the crash.
+			go.AddComponent<BlurOptimized>().enabled = false;
 		}
 		foreach (string s in skrypty) go.AddComponent(Skrypt(s));
 		nazwane[nazwa] = go;

@@ -58,8 +58,11 @@ public class MisjeTests : Gra
 		Assert.Contains(Engine.Lines, l => l.StartsWith("sound game_czyzderzenie: dup"));
 		Assert.Equal(43, Pref("bank"));
 		Assert.False(Bylo("show wyniki"));
+		Assert.True(Bylo("on kamera_kolesia BlurOptimized"));
+		Assert.False(Bylo("off kamera_kolesia BlurOptimized"));
 		Graj("wait 3");
 		Assert.True(Bylo("show wyniki"));
+		Assert.True(Bylo("off kamera_kolesia BlurOptimized"));
 		int dystans = liczpkt.dystans;
 		Graj("wait 6");
 		int punkty = (dystans + 3) * 1;

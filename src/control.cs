@@ -87,13 +87,13 @@ public class control : MonoBehaviour {
 	}
 
 	IEnumerator odbijlewo2() {
-		// Two steps of 0.12 out and two back, a 0.24 nudge that ends where it began; the shared
-		// byte i is the loop counter for both bounce coroutines.
-		for (i = 1; i < 3; i++)	{
+		// Two steps of 0.12 out and two back, a 0.24 nudge that ends where it began; each bounce
+		// keeps its own counter, so two bounces at once still end where they began.
+		for (byte i = 1; i < 3; i++)	{
 			ziom.transform.localPosition = new Vector3 (ziom.transform.localPosition.x - 0.12f, ziom.transform.localPosition.y, ziom.transform.localPosition.z);
 			yield return new WaitForSeconds (0.02f);
 		}
-		for (i = 1; i < 3; i++)	{
+		for (byte i = 1; i < 3; i++)	{
 			ziom.transform.localPosition = new Vector3 (ziom.transform.localPosition.x + 0.12f, ziom.transform.localPosition.y, ziom.transform.localPosition.z);
 			yield return new WaitForSeconds (0.02f);
 		}
@@ -136,11 +136,11 @@ public class control : MonoBehaviour {
 	}
 
 	IEnumerator odbijprawo2() {
-		for (i = 1; i < 3; i++)	{
+		for (byte i = 1; i < 3; i++)	{
 			ziom.transform.localPosition = new Vector3 (ziom.transform.localPosition.x + 0.12f, ziom.transform.localPosition.y, ziom.transform.localPosition.z);
 			yield return new WaitForSeconds (0.02f);
 		}
-		for (i = 1; i < 3; i++)	{
+		for (byte i = 1; i < 3; i++)	{
 			ziom.transform.localPosition = new Vector3 (ziom.transform.localPosition.x - 0.12f, ziom.transform.localPosition.y, ziom.transform.localPosition.z);
 			yield return new WaitForSeconds (0.02f);
 		}

@@ -19,6 +19,9 @@ public class game_czygrunt : MonoBehaviour {
 	public GameObject gracz;
 	public GameObject zderzak;
 	public GameObject kamera_kolesia;
+	// Ground and stair blocks touched right now; the runner crosses from one block onto the next
+	// before leaving the first.
+	int dotykanych;
 	
 	void Start () {
 		czygrunt = false;
@@ -35,6 +38,7 @@ public class game_czygrunt : MonoBehaviour {
 				if (!biegnie.uderzyl) {
 					if (other.gameObject.tag == "schody") schody = true;
 					czygrunt = true;
+					dotykanych += 1;
 					StartCoroutine (niewiej ());
 					// Landing refills jumps: 2 with double jump, otherwise 1.
 					if (kasa.dublejump == prawda) skokow = 2;
@@ -67,7 +71,9 @@ public class game_czygrunt : MonoBehaviour {
 	
 	void OnTriggerExit (Collider other) {
 		if (other.gameObject.tag == "grunt" || other.gameObject.tag == "schody") {
-			if (!biegnie.uderzyl) {
+			dotykanych -= 1;
+			// Takes off only on leaving the last block touched.
+			if (!biegnie.uderzyl && dotykanych == 0) {
 				czygrunt = false;
 				zderzak.transform.localScale = new Vector3 (zderzak.transform.localScale.x, 0.85f, zderzak.transform.localScale.z);
 				zderzak.transform.localPosition = new Vector3 (zderzak.transform.localPosition.x, -0.19f, zderzak.transform.localPosition.z);

@@ -14,6 +14,8 @@ public class game_czywysoko : MonoBehaviour {
 	/// </summary>
 	[System.NonSerialized]public static bool dotklo;
 	public AudioClip fikolek;
+	// Ground and stair blocks touched right now, as in game_czygrunt.
+	int dotykanych;
 
 	void Start () {
 		dotklo = false;
@@ -23,6 +25,7 @@ public class game_czywysoko : MonoBehaviour {
 	void OnTriggerEnter (Collider other) {
 		if (!biegnie.uderzyl && (other.gameObject.tag == "grunt" || other.gameObject.tag == "schody")) {
 			dotklo = true;
+			dotykanych += 1;
 			if (control.wysokiskok) {
 				kameramegaskok.GetComponent <Animation>().Play ("kameraskok_stop");
 				koles.GetComponent <Animator>().SetTrigger ("k_turlanie1");
@@ -33,6 +36,9 @@ public class game_czywysoko : MonoBehaviour {
 	}
 
 	void OnTriggerExit (Collider other) {
-		if (!biegnie.uderzyl && (other.gameObject.tag == "grunt" || other.gameObject.tag == "schody")) dotklo = false;
+		if (!biegnie.uderzyl && (other.gameObject.tag == "grunt" || other.gameObject.tag == "schody")) {
+			dotykanych -= 1;
+			dotklo = dotykanych > 0;
+		}
 	}
 }

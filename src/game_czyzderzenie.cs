@@ -270,6 +270,8 @@ public class game_czyzderzenie : MonoBehaviour
 	{
 		// x is simply true. The done comparisons below are plain true checks.
 		bool x = true;
+		// Set at once, so later trigger steps no longer start another koniec.
+		sawyniki = true;
 		((this.kamera_kolesia.GetComponent("BlurOptimized") as MonoBehaviour) as Behaviour).enabled = false;
 		// The count-up runs on its own and waits 3 s before it starts, so it overlaps the results
 		// animation.
@@ -299,8 +301,6 @@ public class game_czyzderzenie : MonoBehaviour
 		yield return new WaitForSeconds(1f);
 		czyrekord();
 		upmisje();
-		// Once set, later trigger steps no longer start another koniec.
-		sawyniki = true;
 		// The set advances only when all three missions are done. zwieksza stops a second koniec
 		// on this object from doing it. The static zwiekszono stops it across objects until Start
 		// resets it.

@@ -19,7 +19,7 @@ public class tut_dublejump : MonoBehaviour
 			ziom.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionX | RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotationX | RigidbodyConstraints.FreezeRotationY | RigidbodyConstraints.FreezeRotationZ;
 			tut_palec.SetActive(true);
 			tutinfo_dublejump.SetActive(true);
-			// Saves progress 5, between tut_money's 4 and tut_missions' 6.
+			// Saves progress 5, between tut_money's 4 and tut_missions' 7.
 			PlayerPrefs.SetInt("tutorial", 5);
 			yield return new WaitForSeconds(0.3f);
 			// Removed after 0.3s, so re-entry cannot replay it.

@@ -19,8 +19,8 @@ public class tut_missions : MonoBehaviour
 			ziom.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionX | RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotationX | RigidbodyConstraints.FreezeRotationY | RigidbodyConstraints.FreezeRotationZ;
 			tut_palec.SetActive(true);
 			tutinfo_missions.SetActive(true);
-			// Saves progress 6, after tut_dublejump's 5.
-			PlayerPrefs.SetInt("tutorial", 6);
+			// Saves progress 7, which hides this hint, after tut_dublejump's 5.
+			PlayerPrefs.SetInt("tutorial", 7);
 			yield return new WaitForSeconds(0.3f);
 			// Removed after 0.3s, so it fires only once.
 			Destroy(gameObject);

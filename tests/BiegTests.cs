@@ -130,11 +130,13 @@ public class BiegTests : Gra
 	public void Side_block_and_lane_limit_bounce_back()
 	{
 		DoBiegu();
-		Graj("touch czypolewej przeszkoda", "swipe left", "wait 0.2");
+		// Blocked on both sides, two bounces at once each end where they began.
+		Graj("touch czypolewej przeszkoda", "touch czypoprawej przeszkoda", "swipe left", "swipe right", "wait 0.2");
 		Assert.Equal(10, Sterowanie.pozycja);
 		Assert.True(Bylo("sound control: bokodbij"));
 		Assert.Equal(0f, Ziom.transform.position.x, 3);
 
+		Graj("leave czypoprawej przeszkoda");
 		Sterowanie.pozycja = 20;
 		Graj("swipe right", "wait 0.2");
 		Assert.Equal(20, Sterowanie.pozycja);
@@ -205,6 +207,13 @@ public class BiegTests : Gra
 		Assert.Equal(1f, Obiekt("kamerabiegania").GetComponent<Animation>()["kamera_biegnie"].speed);
 		Assert.True(Obiekt("wieje").GetComponent<AudioSource>().volume <= 0.03f);
 
+		// Crossing onto the next block and leaving the first is no take-off, for either sensor.
+		Graj("touch game_czygrunt grunt", "leave game_czygrunt grunt", "touch game_czywysoko grunt", "touch game_czywysoko grunt", "leave game_czywysoko grunt", "wait 0.1");
+		Assert.True(game_czygrunt.czygrunt);
+		Assert.True(game_czywysoko.dotklo);
+		Assert.False(Obiekt("biegglos").GetComponent<AudioSource>().mute);
+		Assert.DoesNotContain(Engine.Lines, l => l.StartsWith("trigger koles: k_skok"));
+
 		GameObject zderzak = Obiekt("game_czyzderzenie");
 		Graj("swipe up", "leave game_czygrunt grunt", "wait 1");
 		Assert.False(game_czygrunt.czygrunt);
@@ -229,7 +238,7 @@ public class BiegTests : Gra
 		DoBiegu();
 		Graj("touch czykameraup schody", "leave czykameraup schody", "touch czykameraup schody", "leave czykameraup schody");
 		Assert.Equal(2, Ile("animation kameradogory: kamerawgore_start"));
-		Assert.Equal(1, Ile("animation kameradogory: kamerawgore_stop"));
+		Assert.Equal(2, Ile("animation kameradogory: kamerawgore_stop"));
 
 		Graj("touch wykrywaczkamery_dolny grunt", "touch wykrywaczkamery_sredni grunt");
 		Assert.True(Bylo("trigger glowa: k_kamera_mocno"));

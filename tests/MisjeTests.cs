@@ -85,6 +85,10 @@ public class MisjeTests : Gra
 		Assert.True(biegnie.uderzyl);
 		Assert.True(Bylo("show wyniki"));
 		Assert.DoesNotContain(Engine.Lines, l => l.StartsWith("sound game_czyzderzenie: dup"));
+		// Staying over the gap ends the run once: one results screen, the distance added once.
+		Graj("wait 2");
+		Assert.Equal(1, Ile("animation wyniki: wyniki"));
+		Assert.Equal(liczpkt.dystans, Pref("recdistancetotal"));
 
 		DoBiegu();
 		Graj("touch game_czyzderzenie schody", "wait 7.9");

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -144,7 +143,7 @@ public class game_czyzderzenie : MonoBehaviour
 		// Ground and stairs count as a crash only when game_czygrunt says the player is not
 		// standing on them. Stairs also need game_czygrunt.schody to be false. Obstacles, low
 		// walls and pipes always crash. Nothing fires once the player is leaving (wychodze).
-		if ((bool)(RuntimeServices.EqualityOperator(((Component)other).gameObject.tag, "przeszkoda") || RuntimeServices.EqualityOperator(((Component)other).gameObject.tag, "grunt") && !global::game_czygrunt.czygrunt || RuntimeServices.EqualityOperator(((Component)other).gameObject.tag, "schody") && !global::game_czygrunt.czygrunt && !global::game_czygrunt.schody || RuntimeServices.EqualityOperator(((Component)other).gameObject.tag, "murek") || RuntimeServices.EqualityOperator(((Component)other).gameObject.tag, "rury")) && !wychodze && !biegnie.uderzyl)
+		if ((other.gameObject.tag == "przeszkoda" || other.gameObject.tag == "grunt" && !game_czygrunt.czygrunt || other.gameObject.tag == "schody" && !game_czygrunt.czygrunt && !game_czygrunt.schody || other.gameObject.tag == "murek" || other.gameObject.tag == "rury") && !wychodze && !biegnie.uderzyl)
 		{
 			// Stopping the run and marking the hit come first, so that later trigger steps and
 			// other scripts see the crash at once.
@@ -178,7 +177,7 @@ public class game_czyzderzenie : MonoBehaviour
 			// The torque direction depends on whether the player was on ground: +20 around the
 			// player's right axis when airborne, -20 when grounded. This flips the fall forward or
 			// backward.
-			if (!global::game_czygrunt.czygrunt)
+			if (!game_czygrunt.czygrunt)
 			{
 				gracz.GetComponent<Rigidbody>().AddTorque(gracz.transform.right * 20);
 			}
@@ -197,7 +196,7 @@ public class game_czyzderzenie : MonoBehaviour
 			kamerapodstawa.GetComponent<Animation>().Stop();
 			// Obstacle hits wait 3 s before the results screen. Falls onto ground or stairs wait 8
 			// s, which leaves longer for the fall to play out.
-			if (!RuntimeServices.EqualityOperator(((Component)other).gameObject.tag, "grunt") && !RuntimeServices.EqualityOperator(((Component)other).gameObject.tag, "schody"))
+			if (other.gameObject.tag != "grunt" && other.gameObject.tag != "schody")
 			{
 				yield return new WaitForSeconds(3f);
 			}
@@ -214,7 +213,7 @@ public class game_czyzderzenie : MonoBehaviour
 		}
 		// A gap ends the run at once, with no crash sound, ragdoll or delay. Money and mission
 		// counters are settled later by the ustawreszty call inside koniec.
-		if ((bool)RuntimeServices.EqualityOperator(((Component)other).gameObject.tag, "przepasc"))
+		if (other.gameObject.tag == "przepasc")
 		{
 			biegnie.biegnij = false;
 			biegnie.uderzyl = true;
@@ -315,10 +314,10 @@ public class game_czyzderzenie : MonoBehaviour
 			yield return new WaitForSeconds(4.2f);
 			// The new multiplier is shown as the current gra_mnoznik.ile plus one. For example,
 			// ile 3 displays "x4".
-			nowymnoznik.GetComponent<GUIText>().text = RuntimeServices.op_Addition("Your new multiplier is x", gra_mnoznik.ile + 1);
+			nowymnoznik.GetComponent<GUIText>().text = "Your new multiplier is x" + (gra_mnoznik.ile + 1);
 			misjeall.GetComponent<Animation>().Play("koniec_wyniki_nowyset");
 			yield return new WaitForSeconds(4f);
-			nowymnoznikrog.GetComponent<GUIText>().text = RuntimeServices.op_Addition("x", gra_mnoznik.ile + 1);
+			nowymnoznikrog.GetComponent<GUIText>().text = "x" + (gra_mnoznik.ile + 1);
 			// upmisje is called a second time so the panel now lists the next set, read from the
 			// raised "zestaw".
 			upmisje();
@@ -518,7 +517,7 @@ public class game_czyzderzenie : MonoBehaviour
 			{
 				misja3ok.SetActive(false);
 				misja3left.SetActive(true);
-				misja3left.GetComponent<GUIText>().text = RuntimeServices.op_Addition(PlayerPrefs.GetInt("1cl").ToString(), " left");
+				misja3left.GetComponent<GUIText>().text = PlayerPrefs.GetInt("1cl").ToString() + " left";
 			}
 			break;
 		case 2:
@@ -533,7 +532,7 @@ public class game_czyzderzenie : MonoBehaviour
 			{
 				misja1ok.SetActive(false);
 				misja1left.SetActive(true);
-				misja1left.GetComponent<GUIText>().text = RuntimeServices.op_Addition(PlayerPrefs.GetInt("2al").ToString(), " left");
+				misja1left.GetComponent<GUIText>().text = PlayerPrefs.GetInt("2al").ToString() + " left";
 			}
 			misja2.GetComponent<GUIText>().text = "Get 30$ in one run";
 			if (PlayerPrefs.GetInt("2b") == 1)
@@ -556,7 +555,7 @@ public class game_czyzderzenie : MonoBehaviour
 			{
 				misja3ok.SetActive(false);
 				misja3left.SetActive(true);
-				misja3left.GetComponent<GUIText>().text = RuntimeServices.op_Addition(PlayerPrefs.GetInt("2cl").ToString(), " left");
+				misja3left.GetComponent<GUIText>().text = PlayerPrefs.GetInt("2cl").ToString() + " left";
 			}
 			break;
 		case 3:
@@ -582,7 +581,7 @@ public class game_czyzderzenie : MonoBehaviour
 			{
 				misja2ok.SetActive(false);
 				misja2left.SetActive(true);
-				misja2left.GetComponent<GUIText>().text = RuntimeServices.op_Addition(PlayerPrefs.GetInt("3bl").ToString(), " left");
+				misja2left.GetComponent<GUIText>().text = PlayerPrefs.GetInt("3bl").ToString() + " left";
 			}
 			misja3.GetComponent<GUIText>().text = "Get 100m in one run";
 			if (PlayerPrefs.GetInt("3c") == 1)
@@ -608,7 +607,7 @@ public class game_czyzderzenie : MonoBehaviour
 			{
 				misja1ok.SetActive(false);
 				misja1left.SetActive(true);
-				misja1left.GetComponent<GUIText>().text = RuntimeServices.op_Addition(PlayerPrefs.GetInt("4al").ToString(), " left");
+				misja1left.GetComponent<GUIText>().text = PlayerPrefs.GetInt("4al").ToString() + " left";
 			}
 			misja2.GetComponent<GUIText>().text = "Get 60$ in one run";
 			if (PlayerPrefs.GetInt("4b") == 1)
@@ -656,7 +655,7 @@ public class game_czyzderzenie : MonoBehaviour
 			{
 				misja2ok.SetActive(false);
 				misja2left.SetActive(true);
-				misja2left.GetComponent<GUIText>().text = RuntimeServices.op_Addition(PlayerPrefs.GetInt("5bl").ToString(), " left");
+				misja2left.GetComponent<GUIText>().text = PlayerPrefs.GetInt("5bl").ToString() + " left";
 			}
 			misja3.GetComponent<GUIText>().text = "Get 100$ in one run";
 			if (PlayerPrefs.GetInt("5c") == 1)
@@ -704,7 +703,7 @@ public class game_czyzderzenie : MonoBehaviour
 			{
 				misja3ok.SetActive(false);
 				misja3left.SetActive(true);
-				misja3left.GetComponent<GUIText>().text = RuntimeServices.op_Addition(PlayerPrefs.GetInt("6cl").ToString(), " left");
+				misja3left.GetComponent<GUIText>().text = PlayerPrefs.GetInt("6cl").ToString() + " left";
 			}
 			break;
 		case 7:
@@ -719,7 +718,7 @@ public class game_czyzderzenie : MonoBehaviour
 			{
 				misja1ok.SetActive(false);
 				misja1left.SetActive(true);
-				misja1left.GetComponent<GUIText>().text = RuntimeServices.op_Addition(PlayerPrefs.GetInt("7al").ToString(), " left");
+				misja1left.GetComponent<GUIText>().text = PlayerPrefs.GetInt("7al").ToString() + " left";
 			}
 			misja2.GetComponent<GUIText>().text = "Get 150$ in one run";
 			if (PlayerPrefs.GetInt("7b") == 1)
@@ -767,7 +766,7 @@ public class game_czyzderzenie : MonoBehaviour
 			{
 				misja2ok.SetActive(false);
 				misja2left.SetActive(true);
-				misja2left.GetComponent<GUIText>().text = RuntimeServices.op_Addition(PlayerPrefs.GetInt("8bl").ToString(), " left");
+				misja2left.GetComponent<GUIText>().text = PlayerPrefs.GetInt("8bl").ToString() + " left";
 			}
 			misja3.GetComponent<GUIText>().text = "Collect 20 Stars";
 			if (PlayerPrefs.GetInt("8c") == 1)
@@ -779,7 +778,7 @@ public class game_czyzderzenie : MonoBehaviour
 			{
 				misja3ok.SetActive(false);
 				misja3left.SetActive(true);
-				misja3left.GetComponent<GUIText>().text = RuntimeServices.op_Addition(PlayerPrefs.GetInt("8cl").ToString(), " left");
+				misja3left.GetComponent<GUIText>().text = PlayerPrefs.GetInt("8cl").ToString() + " left";
 			}
 			break;
 		case 9:
@@ -830,7 +829,7 @@ public class game_czyzderzenie : MonoBehaviour
 			{
 				misja1ok.SetActive(false);
 				misja1left.SetActive(true);
-				misja1left.GetComponent<GUIText>().text = RuntimeServices.op_Addition(PlayerPrefs.GetInt("10al").ToString(), " left");
+				misja1left.GetComponent<GUIText>().text = PlayerPrefs.GetInt("10al").ToString() + " left";
 			}
 			misja2.GetComponent<GUIText>().text = "Get 250$ in one run";
 			if (PlayerPrefs.GetInt("10b") == 1)
@@ -878,7 +877,7 @@ public class game_czyzderzenie : MonoBehaviour
 			{
 				misja2ok.SetActive(false);
 				misja2left.SetActive(true);
-				misja2left.GetComponent<GUIText>().text = RuntimeServices.op_Addition(PlayerPrefs.GetInt("11bl").ToString(), " left");
+				misja2left.GetComponent<GUIText>().text = PlayerPrefs.GetInt("11bl").ToString() + " left";
 			}
 			misja3.GetComponent<GUIText>().text = "Get 450m in one run";
 			if (PlayerPrefs.GetInt("11c") == 1)
@@ -904,7 +903,7 @@ public class game_czyzderzenie : MonoBehaviour
 			{
 				misja1ok.SetActive(false);
 				misja1left.SetActive(true);
-				misja1left.GetComponent<GUIText>().text = RuntimeServices.op_Addition(PlayerPrefs.GetInt("12al").ToString(), " left");
+				misja1left.GetComponent<GUIText>().text = PlayerPrefs.GetInt("12al").ToString() + " left";
 			}
 			misja2.GetComponent<GUIText>().text = "Jump X80 in one run";
 			if (PlayerPrefs.GetInt("12b") == 1)
@@ -927,7 +926,7 @@ public class game_czyzderzenie : MonoBehaviour
 			{
 				misja3ok.SetActive(false);
 				misja3left.SetActive(true);
-				misja3left.GetComponent<GUIText>().text = RuntimeServices.op_Addition(PlayerPrefs.GetInt("12cl").ToString(), " left");
+				misja3left.GetComponent<GUIText>().text = PlayerPrefs.GetInt("12cl").ToString() + " left";
 			}
 			break;
 		case 13:
@@ -953,7 +952,7 @@ public class game_czyzderzenie : MonoBehaviour
 			{
 				misja2ok.SetActive(false);
 				misja2left.SetActive(true);
-				misja2left.GetComponent<GUIText>().text = RuntimeServices.op_Addition(PlayerPrefs.GetInt("13bl").ToString(), " left");
+				misja2left.GetComponent<GUIText>().text = PlayerPrefs.GetInt("13bl").ToString() + " left";
 			}
 			misja3.GetComponent<GUIText>().text = "Jump X90 in one run";
 			if (PlayerPrefs.GetInt("13c") == 1)
@@ -979,7 +978,7 @@ public class game_czyzderzenie : MonoBehaviour
 			{
 				misja1ok.SetActive(false);
 				misja1left.SetActive(true);
-				misja1left.GetComponent<GUIText>().text = RuntimeServices.op_Addition(PlayerPrefs.GetInt("14al").ToString(), " left");
+				misja1left.GetComponent<GUIText>().text = PlayerPrefs.GetInt("14al").ToString() + " left";
 			}
 			misja2.GetComponent<GUIText>().text = "Get 400$ in one run";
 			if (PlayerPrefs.GetInt("14b") == 1)
@@ -1016,7 +1015,7 @@ public class game_czyzderzenie : MonoBehaviour
 			{
 				misja1ok.SetActive(false);
 				misja1left.SetActive(true);
-				misja1left.GetComponent<GUIText>().text = RuntimeServices.op_Addition(PlayerPrefs.GetInt("15al").ToString(), " left");
+				misja1left.GetComponent<GUIText>().text = PlayerPrefs.GetInt("15al").ToString() + " left";
 			}
 			misja2.GetComponent<GUIText>().text = "Jump X100 in one run";
 			if (PlayerPrefs.GetInt("15b") == 1)
@@ -1039,7 +1038,7 @@ public class game_czyzderzenie : MonoBehaviour
 			{
 				misja3ok.SetActive(false);
 				misja3left.SetActive(true);
-				misja3left.GetComponent<GUIText>().text = RuntimeServices.op_Addition(PlayerPrefs.GetInt("15cl").ToString(), " left");
+				misja3left.GetComponent<GUIText>().text = PlayerPrefs.GetInt("15cl").ToString() + " left";
 			}
 			break;
 		case 16:
@@ -1065,7 +1064,7 @@ public class game_czyzderzenie : MonoBehaviour
 			{
 				misja2ok.SetActive(false);
 				misja2left.SetActive(true);
-				misja2left.GetComponent<GUIText>().text = RuntimeServices.op_Addition(PlayerPrefs.GetInt("16bl").ToString(), " left");
+				misja2left.GetComponent<GUIText>().text = PlayerPrefs.GetInt("16bl").ToString() + " left";
 			}
 			misja3.GetComponent<GUIText>().text = "Get 500$ in one run";
 			if (PlayerPrefs.GetInt("16c") == 1)
@@ -1091,7 +1090,7 @@ public class game_czyzderzenie : MonoBehaviour
 			{
 				misja1ok.SetActive(false);
 				misja1left.SetActive(true);
-				misja1left.GetComponent<GUIText>().text = RuntimeServices.op_Addition(PlayerPrefs.GetInt("17al").ToString(), " left");
+				misja1left.GetComponent<GUIText>().text = PlayerPrefs.GetInt("17al").ToString() + " left";
 			}
 			misja2.GetComponent<GUIText>().text = "Jump x140 in one run";
 			if (PlayerPrefs.GetInt("17b") == 1)
@@ -1128,7 +1127,7 @@ public class game_czyzderzenie : MonoBehaviour
 			{
 				misja1ok.SetActive(false);
 				misja1left.SetActive(true);
-				misja1left.GetComponent<GUIText>().text = RuntimeServices.op_Addition(PlayerPrefs.GetInt("18al").ToString(), " left");
+				misja1left.GetComponent<GUIText>().text = PlayerPrefs.GetInt("18al").ToString() + " left";
 			}
 			misja2.GetComponent<GUIText>().text = "Get 600$ in one run";
 			if (PlayerPrefs.GetInt("18b") == 1)
@@ -1151,7 +1150,7 @@ public class game_czyzderzenie : MonoBehaviour
 			{
 				misja3ok.SetActive(false);
 				misja3left.SetActive(true);
-				misja3left.GetComponent<GUIText>().text = RuntimeServices.op_Addition(PlayerPrefs.GetInt("18cl").ToString(), " left");
+				misja3left.GetComponent<GUIText>().text = PlayerPrefs.GetInt("18cl").ToString() + " left";
 			}
 			break;
 		case 19:
@@ -1202,7 +1201,7 @@ public class game_czyzderzenie : MonoBehaviour
 			{
 				misja1ok.SetActive(false);
 				misja1left.SetActive(true);
-				misja1left.GetComponent<GUIText>().text = RuntimeServices.op_Addition(PlayerPrefs.GetInt("20al").ToString(), " left");
+				misja1left.GetComponent<GUIText>().text = PlayerPrefs.GetInt("20al").ToString() + " left";
 			}
 			misja2.GetComponent<GUIText>().text = "Get 1000000points";
 			if (PlayerPrefs.GetInt("20b") == 1)
@@ -1214,7 +1213,7 @@ public class game_czyzderzenie : MonoBehaviour
 			{
 				misja2ok.SetActive(false);
 				misja2left.SetActive(true);
-				misja2left.GetComponent<GUIText>().text = RuntimeServices.op_Addition(PlayerPrefs.GetInt("20bl").ToString(), " left");
+				misja2left.GetComponent<GUIText>().text = PlayerPrefs.GetInt("20bl").ToString() + " left";
 			}
 			misja3.GetComponent<GUIText>().text = "Get 1200m in one run";
 			if (PlayerPrefs.GetInt("20c") == 1)

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Shows the stored "zestaw" value as "x" plus the number, and keeps it in the static ile;
@@ -15,7 +14,7 @@ public class gra_mnoznik : MonoBehaviour
     public virtual void Start()
     {
         ile = PlayerPrefs.GetInt("zestaw");
-        this.gameObject.GetComponent<GUIText>().text = RuntimeServices.op_Addition("x", PlayerPrefs.GetInt("zestaw").ToString());
+        this.gameObject.GetComponent<GUIText>().text = "x" + PlayerPrefs.GetInt("zestaw");
         return;
     }
 

@@ -97,14 +97,14 @@ public class analizuje : MonoBehaviour
 		sprawdzaj = true;
 		// Starts every run from quality level 3 so each measurement begins from the same baseline.
 		QualitySettings.SetQualityLevel(3);
-		yield return new WaitForSeconds((float)1);
+		yield return new WaitForSeconds(1);
 		// The first second is left out of the average, so loading spikes do not count.
 		fps_ile = 0;
 		fps_suma = 0;
-		yield return new WaitForSeconds((float)2);
+		yield return new WaitForSeconds(2);
 		// Average of per-frame fps samples since the reset; with zero frames this is NaN, and NaN
 		// fails the <= test, so it counts as fast.
-		if (sprawdzaj && !(fps_suma / fps_ile <= (float)40))
+		if (sprawdzaj && !(fps_suma / fps_ile <= 40))
 		{
 			// Clearing this flag skips every later step, so the first level above 40 fps is the
 			// one saved.
@@ -122,7 +122,7 @@ public class analizuje : MonoBehaviour
 			fps_suma = 0;
 			yield return new WaitForSeconds(1.5f);
 		}
-		if (sprawdzaj && !(fps_suma / fps_ile <= (float)40))
+		if (sprawdzaj && !(fps_suma / fps_ile <= 40))
 		{
 			sprawdzaj = false;
 			PlayerPrefs.SetInt("grafika", 3);
@@ -134,7 +134,7 @@ public class analizuje : MonoBehaviour
 			fps_suma = 0;
 			yield return new WaitForSeconds(1.5f);
 		}
-		if (sprawdzaj && !(fps_suma / fps_ile <= (float)40))
+		if (sprawdzaj && !(fps_suma / fps_ile <= 40))
 		{
 			sprawdzaj = false;
 			PlayerPrefs.SetInt("grafika", 4);
@@ -146,7 +146,7 @@ public class analizuje : MonoBehaviour
 			fps_suma = 0;
 			yield return new WaitForSeconds(1.5f);
 		}
-		if (sprawdzaj && !(fps_suma / fps_ile <= (float)40))
+		if (sprawdzaj && !(fps_suma / fps_ile <= 40))
 		{
 			sprawdzaj = false;
 			PlayerPrefs.SetInt("grafika", 5);
@@ -166,26 +166,26 @@ public class analizuje : MonoBehaviour
 		int grafika = PlayerPrefs.GetInt("grafika");
 		if (grafika == 2)
 		{
-			((GUIText)(object)info.GetComponent(typeof(GUIText))).text = "Graphics is set to very high\nYou can change it in Main Menu-Options";
+			info.GetComponent<GUIText>().text = "Graphics is set to very high\nYou can change it in Main Menu-Options";
 		}
 		else if (grafika == 3)
 		{
-			((GUIText)(object)info.GetComponent(typeof(GUIText))).text = "Graphics is set to high\nYou can change it in Main Menu-Options";
+			info.GetComponent<GUIText>().text = "Graphics is set to high\nYou can change it in Main Menu-Options";
 		}
 		else if (grafika == 4)
 		{
-			((GUIText)(object)info.GetComponent(typeof(GUIText))).text = "Graphics is set to medium\nYou can change it in Main Menu-Options";
+			info.GetComponent<GUIText>().text = "Graphics is set to medium\nYou can change it in Main Menu-Options";
 		}
 		else if (grafika == 5)
 		{
-			((GUIText)(object)info.GetComponent(typeof(GUIText))).text = "Graphics is set to low\nYou can change it in Main Menu-Options";
+			info.GetComponent<GUIText>().text = "Graphics is set to low\nYou can change it in Main Menu-Options";
 		}
 		else if (grafika == 6)
 		{
-			((GUIText)(object)info.GetComponent(typeof(GUIText))).text = "Graphics is set to very low\nYou can change it in Main Menu-Options";
+			info.GetComponent<GUIText>().text = "Graphics is set to very low\nYou can change it in Main Menu-Options";
 		}
 		// The confirm button appears only a second after the result text is shown.
-		yield return new WaitForSeconds((float)1);
+		yield return new WaitForSeconds(1);
 		ok.SetActive(true);
 	}
 
@@ -297,7 +297,7 @@ public class analizuje : MonoBehaviour
 	{
 		// Byte counter used to refresh the on-screen fps every 8 frames; it is reset at 8, so it
 		// never wraps.
-		czekadlo = ((byte)(czekadlo + 1));
+		czekadlo++;
 		// Exponential smoothing with weight 0.1: from 0.02 s, a 0.03 s frame gives 0.021 s.
 		deltaTime = deltaTime + (Time.deltaTime - deltaTime) * 0.1f;
 		msec = deltaTime * 1000f;
@@ -309,7 +309,7 @@ public class analizuje : MonoBehaviour
 		fps_suma += fps;
 		if (czekadlo > 7)
 		{
-			((GUIText)(object)fps_o.GetComponent(typeof(GUIText))).text = text;
+			fps_o.GetComponent<GUIText>().text = text;
 			czekadlo = 0;
 		}
 	}

@@ -66,7 +66,7 @@ public class biegnie : MonoBehaviour
 		// wait.
 		while (biegnie.biegnij == @in)
 		{
-			yield return new WaitForSeconds((float)10);
+			yield return new WaitForSeconds(10);
 			if (!game_czyzderzenie.tutorial)
 			{
 				// Speed rises by 0.1 every 10 seconds except in the tutorial; the pitch and

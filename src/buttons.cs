@@ -17,7 +17,7 @@ public class buttons : MonoBehaviour
 		{
 			swipe.SetActive(false);
 			strzalki.SetActive(true);
-			((GUIText)(object)strzalkin.GetComponent(typeof(GUIText))).text = "Disable Buttons";
+			strzalkin.GetComponent<GUIText>().text = "Disable Buttons";
 		}
 	}
 
@@ -30,14 +30,14 @@ public class buttons : MonoBehaviour
 		{
 			strzalki.SetActive(false);
 			swipe.SetActive(true);
-			((GUIText)(object)strzalkin.GetComponent(typeof(GUIText))).text = "enable Buttons";
+			strzalkin.GetComponent<GUIText>().text = "enable Buttons";
 			PlayerPrefs.SetInt("czy_strzalki", 0);
 		}
 		else
 		{
 			strzalki.SetActive(true);
 			swipe.SetActive(false);
-			((GUIText)(object)strzalkin.GetComponent(typeof(GUIText))).text = "Disable Buttons";
+			strzalkin.GetComponent<GUIText>().text = "Disable Buttons";
 			PlayerPrefs.SetInt("czy_strzalki", 1);
 		}
 	}

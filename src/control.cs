@@ -45,7 +45,7 @@ public class control : MonoBehaviour {
 	// below 20, so the runner stays within 0..20.
 	pozycja = 10;
 		czykameraskokczekaj = false;
-		((SwipeControl)GameObject.Find ("SwipeControllerJS").GetComponent (typeof(SwipeControl))).SetMethodToCall (new SwipeControl.MethodToCall (MyCallbackMethod));
+		GameObject.Find ("SwipeControllerJS").GetComponent <SwipeControl>().SetMethodToCall (new SwipeControl.MethodToCall (MyCallbackMethod));
 	}
 
 	void dawejlewo () {

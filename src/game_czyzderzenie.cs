@@ -152,7 +152,7 @@ public class game_czyzderzenie : MonoBehaviour
 			reklamago();
 			pauza_guzik.SetActive(false);
 			dup();
-			((this.kamera_kolesia.GetComponent("BlurOptimized") as MonoBehaviour) as Behaviour).enabled = true;
+			(kamera_kolesia.GetComponent("BlurOptimized") as MonoBehaviour).enabled = true;
 			gracz.GetComponent<AudioSource>().Stop();
 			tlo1.GetComponent<AudioSource>().Stop();
 			tlo2.GetComponent<AudioSource>().Stop();
@@ -185,9 +185,9 @@ public class game_czyzderzenie : MonoBehaviour
 			{
 				gracz.GetComponent<Rigidbody>().AddTorque(gracz.transform.right * -20);
 			}
-			((this.kontrole_obj.GetComponent(typeof(control)) as Behaviour)).enabled = false;
-			((koles.GetComponent<Animator>() as Behaviour)).enabled = false;
-			((koles.GetComponent<Animator>() as Behaviour)).enabled = true;
+			kontrole_obj.GetComponent<control>().enabled = false;
+			koles.GetComponent<Animator>().enabled = false;
+			koles.GetComponent<Animator>().enabled = true;
 			// The Animator is switched off and on just before this trigger is set.
 			koles.GetComponent<Animator>().SetTrigger("k_skok");
 			kamerabiegania.GetComponent<Animation>().Stop();
@@ -271,7 +271,7 @@ public class game_czyzderzenie : MonoBehaviour
 		bool x = true;
 		// Set at once, so later trigger steps no longer start another koniec.
 		sawyniki = true;
-		((this.kamera_kolesia.GetComponent("BlurOptimized") as MonoBehaviour) as Behaviour).enabled = false;
+		(kamera_kolesia.GetComponent("BlurOptimized") as MonoBehaviour).enabled = false;
 		// The count-up runs on its own and waits 3 s before it starts, so it overlaps the results
 		// animation.
 		StartCoroutine(policzpkt());
@@ -1265,7 +1265,7 @@ public class game_czyzderzenie : MonoBehaviour
 				pktrobocze += 10;
 			}
 			totalpkt.GetComponent<GUIText>().text = pktrobocze.ToString();
-			((Component)this).GetComponent<AudioSource>().PlayOneShot(audiopkt);
+			GetComponent<AudioSource>().PlayOneShot(audiopkt);
 			// A 0.002 s wait is shorter than a frame, so in practice the count moves one step per
 			// frame.
 			yield return new WaitForSeconds(0.002f);
@@ -1303,22 +1303,22 @@ public class game_czyzderzenie : MonoBehaviour
 		int i = UnityEngine.Random.Range(1, 5);
 		if (i == 1)
 		{
-			((Component)this).GetComponent<AudioSource>().PlayOneShot(dup1);
+			GetComponent<AudioSource>().PlayOneShot(dup1);
 			return;
 		}
 		if (i == 2)
 		{
-			((Component)this).GetComponent<AudioSource>().PlayOneShot(dup2);
+			GetComponent<AudioSource>().PlayOneShot(dup2);
 			return;
 		}
 		if (i == 3)
 		{
-			((Component)this).GetComponent<AudioSource>().PlayOneShot(dup3);
+			GetComponent<AudioSource>().PlayOneShot(dup3);
 			return;
 		}
 		if (i == 4)
 		{
-			((Component)this).GetComponent<AudioSource>().PlayOneShot(dup4);
+			GetComponent<AudioSource>().PlayOneShot(dup4);
 		}
 	}
 

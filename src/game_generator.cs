@@ -67,15 +67,15 @@ public class game_generator : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		this.zestaw = ((byte)PlayerPrefs.GetInt("zestaw"));
+		this.zestaw = (byte)PlayerPrefs.GetInt("zestaw");
 		this.generuj = true;
 		this.gdzie = 7f;
-		this.poziom = ((byte)3);
+		this.poziom = 3;
 		this.moznaschody = false;
 		this.StartCoroutine(this.generujdomy());
 		// zestaw 1 is the only value that turns on the tutorial and pushes the first building 230
 		// units further out.
-		if ((((int)this.zestaw) == ((int)1)))
+		if (this.zestaw == 1)
 		{
 			this.tutorial.SetActive(true);
 		}
@@ -86,31 +86,31 @@ public class game_generator : MonoBehaviour
 		int num = PlayerPrefs.GetInt("grafika");
 		if ((num == 1))
 		{
-			this.coile = ((byte)8);
+			this.coile = 8;
 		}
 		else
 		{
 			if ((num == 2))
 			{
-				this.coile = ((byte)10);
+				this.coile = 10;
 			}
 			else
 			{
 				if ((num == 3))
 				{
-					this.coile = ((byte)14);
+					this.coile = 14;
 				}
 				else
 				{
 					if ((num == 4))
 					{
-						this.coile = ((byte)17);
+						this.coile = 17;
 					}
 					else
 					{
 						if ((num == 5))
 						{
-							this.coile = ((byte)25);
+							this.coile = 25;
 						}
 						else
 						{
@@ -141,7 +141,7 @@ public class game_generator : MonoBehaviour
 		// flag is only ever true. The outer loop ends once generuj is set to false, which is
 		// checked once per building.
 		bool flag = true;
-		if ((((int)this.zestaw) == ((int)1)))
+		if (this.zestaw == 1)
 		{
 			this.gdzie += 230f;
 		}
@@ -152,14 +152,14 @@ public class game_generator : MonoBehaviour
 		// The opening building is a b33 at level 3, so poziom starts at 3 to match it. moznaschody
 		// is true, so the first roll may pick stairs.
 		this.losujtorbud();
-		this.budynek = (UnityEngine.Object.Instantiate(this.b33wiezowiec, new Vector3(((float)this.ktorytorbud), ((float)0), this.gdzie), this.b33wiezowiec.transform.rotation) as GameObject);
+		this.budynek = UnityEngine.Object.Instantiate(this.b33wiezowiec, new Vector3(this.ktorytorbud, 0, this.gdzie), this.b33wiezowiec.transform.rotation);
 		this.budynek.SetActive(true);
 		this.losujtor();
 		this.losujprzeszkode();
-		this.przeszkoda = (UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(((float)(this.ktorytor + this.ktorytorbud)), 39.8f, this.gdzie), this.wylosprzeszkod.transform.rotation) as GameObject);
+		this.przeszkoda = UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(this.ktorytor + this.ktorytorbud, 39.8f, this.gdzie), this.wylosprzeszkod.transform.rotation);
 		this.przeszkoda.SetActive(true);
 		this.gdzie += 4f;
-		this.poziom = ((byte)3);
+		this.poziom = 3;
 		this.moznaschody = true;
 		while ((this.generuj == flag))
 		{
@@ -167,12 +167,12 @@ public class game_generator : MonoBehaviour
 			// more than 300 ahead of ziom and resumes as the player closes in.
 			while (((this.gdzie - 300f) > this.ziom.transform.position.z))
 			{
-				yield return new WaitForSeconds(((float)1));
+				yield return new WaitForSeconds(1);
 			}
 			yield return new WaitForSeconds(0.01f);
 			// The gap between buildings grows with biegnie.speed. For example, speed 10 adds 4 *
 			// 10 / 5 = 8 units; speed 5 adds 4.
-			this.gdzie += (4f * ((float)((float)biegnie.speed / 5f)));
+			this.gdzie += 4f * (biegnie.speed / 5f);
 			// bud_dod_odstep flips back to true on any step that skips this block. A side building
 			// can therefore appear at most every other step, and never when bud_dodatkowe is off.
 			if ((this.bud_dod_odstep == flag) && (this.bud_dodatkowe == flag))
@@ -180,7 +180,7 @@ public class game_generator : MonoBehaviour
 				// Random.Range with ints excludes the max, so num is 1 to coile-1. The chance of a
 				// side building is 5/(coile-1): with coile 8 that is 5/7, with 25 it is 5/24.
 				// coile must be at least 2.
-				num = UnityEngine.Random.Range(1, ((int)this.coile));
+				num = UnityEngine.Random.Range(1, this.coile);
 				if (((((num == 1) || (num == 2)) || (num == 3)) || (num == 4)) || (num == 5))
 				{
 					num2 = UnityEngine.Random.Range(1, 8);
@@ -244,7 +244,7 @@ public class game_generator : MonoBehaviour
 							this.ktorytorbuddod = UnityEngine.Random.Range(-40, -10);
 						}
 					}
-					this.budynek = (UnityEngine.Object.Instantiate(this.losowybud, new Vector3(((float)this.ktorytorbuddod), ((float)0), this.gdzie), this.losowybud.transform.rotation) as GameObject);
+					this.budynek = UnityEngine.Object.Instantiate(this.losowybud, new Vector3(this.ktorytorbuddod, 0, this.gdzie), this.losowybud.transform.rotation);
 					this.budynek.SetActive(true);
 					this.bud_dod_odstep = false;
 				}
@@ -256,18 +256,18 @@ public class game_generator : MonoBehaviour
 			b2 = this.poziom;
 			// Level 1 rolls 1 to 3, or only 1 to 2 when stairs are barred. 1 and 2 place another
 			// level-1 building, and 3 places the b12 stair that climbs to level 2.
-			if ((b2 == ((int)1)))
+			if ((b2 == 1))
 			{
 				if ((this.moznaschody == flag))
 				{
-					this.los = ((byte)UnityEngine.Random.Range(1, 4));
+					this.los = (byte)UnityEngine.Random.Range(1, 4);
 				}
 				else
 				{
-					this.los = ((byte)UnityEngine.Random.Range(1, 3));
+					this.los = (byte)UnityEngine.Random.Range(1, 3);
 				}
 				b3 = this.los;
-				if (((b3 == ((int)1)) || (b3 == ((int)2))))
+				if (((b3 == 1) || (b3 == 2)))
 				{
 					// gdziestart is taken before gdzie moves to the building centre, so the coin
 					// offsets in generujhajs count from the start of this segment.
@@ -275,7 +275,7 @@ public class game_generator : MonoBehaviour
 					this.gdzie += 8f;
 					this.losujtorbud();
 					this.losujbud11();
-					this.budynek = (UnityEngine.Object.Instantiate(this.losowybud, new Vector3(((float)this.ktorytorbud), ((float)0), this.gdzie), this.losowybud.transform.rotation) as GameObject);
+					this.budynek = UnityEngine.Object.Instantiate(this.losowybud, new Vector3(this.ktorytorbud, 0, this.gdzie), this.losowybud.transform.rotation);
 					this.budynek.SetActive(true);
 					this.losujtor();
 					// wys is the rooftop height that the coins and bonuses use. Each building type
@@ -289,7 +289,7 @@ public class game_generator : MonoBehaviour
 					}
 					this.losujtor();
 					this.losujprzeszkode();
-					this.przeszkoda = (UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(((float)(this.ktorytor + this.ktorytorbud)), 20.5f, this.gdzie), this.wylosprzeszkod.transform.rotation) as GameObject);
+					this.przeszkoda = UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(this.ktorytor + this.ktorytorbud, 20.5f, this.gdzie), this.wylosprzeszkod.transform.rotation);
 					this.przeszkoda.SetActive(true);
 					this.czygwiazda();
 					// The pipe or wall option is only rolled when the previous building was not a
@@ -302,21 +302,21 @@ public class game_generator : MonoBehaviour
 							num = UnityEngine.Random.Range(1, 4);
 							if ((num == 1))
 							{
-								this.rura = (UnityEngine.Object.Instantiate(this.dwierury, new Vector3(((float)this.ktorytorbud), 20.65f, this.gdzie - 1), this.dwierury.transform.rotation) as GameObject);
+								this.rura = UnityEngine.Object.Instantiate(this.dwierury, new Vector3(this.ktorytorbud, 20.65f, this.gdzie - 1), this.dwierury.transform.rotation);
 								this.rura.SetActive(true);
 							}
 							else
 							{
 								if ((num == 2))
 								{
-									this.rura = (UnityEngine.Object.Instantiate(this.dwierurywys, new Vector3(((float)this.ktorytorbud), 20.65f, this.gdzie - 1), this.dwierurywys.transform.rotation) as GameObject);
+									this.rura = UnityEngine.Object.Instantiate(this.dwierurywys, new Vector3(this.ktorytorbud, 20.65f, this.gdzie - 1), this.dwierurywys.transform.rotation);
 									this.rura.SetActive(true);
 								}
 								else
 								{
 									if ((num == 3))
 									{
-										this.rura = (UnityEngine.Object.Instantiate(this.murek, new Vector3(((float)this.ktorytorbud), 21.4f, this.gdzie - 1), this.murek.transform.rotation) as GameObject);
+										this.rura = UnityEngine.Object.Instantiate(this.murek, new Vector3(this.ktorytorbud, 21.4f, this.gdzie - 1), this.murek.transform.rotation);
 										this.rura.SetActive(true);
 									}
 								}
@@ -326,66 +326,66 @@ public class game_generator : MonoBehaviour
 						{
 							this.losujtor();
 							this.losujprzeszkode();
-							this.przeszkoda = (UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(((float)(this.ktorytor + this.ktorytorbud)), 20.5f, this.gdzie + 5f), this.wylosprzeszkod.transform.rotation) as GameObject);
+							this.przeszkoda = UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(this.ktorytor + this.ktorytorbud, 20.5f, this.gdzie + 5f), this.wylosprzeszkod.transform.rotation);
 							this.przeszkoda.SetActive(true);
 						}
 					}
 					this.gdzie += 8f;
-					this.poziom = ((byte)1);
+					this.poziom = 1;
 					this.moznaschody = true;
 				}
 				else
 				{
-					if (b3 == ((int)3))
+					if (b3 == 3)
 					{
 						// Stair buildings are 12 units to each side of centre instead of 8. They
 						// get their own speed-scaled lead-in and leave moznaschody false.
-						this.gdzie += (1f * ((float)((float)biegnie.speed / 5f)));
+						this.gdzie += 1f * (biegnie.speed / 5f);
 						this.gdziestart = this.gdzie;
 						this.gdzie += 12f;
 						this.losujtorbud();
-						this.budynek = (UnityEngine.Object.Instantiate(this.b12wiezowiec_dlugimax, new Vector3(((float)this.ktorytorbud), ((float)0), this.gdzie), this.b12wiezowiec_dlugimax.transform.rotation) as GameObject);
+						this.budynek = UnityEngine.Object.Instantiate(this.b12wiezowiec_dlugimax, new Vector3(this.ktorytorbud, 0, this.gdzie), this.b12wiezowiec_dlugimax.transform.rotation);
 						this.budynek.SetActive(true);
 						this.losujtor();
 						this.wys = 19.1f;
 						this.generujhajsschodami();
 						this.losujtor();
 						this.losujprzeszkode();
-						this.przeszkoda = (UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(((float)(this.ktorytor + this.ktorytorbud)), 27.9f, this.gdzie + 5f), this.wylosprzeszkod.transform.rotation) as GameObject);
+						this.przeszkoda = UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(this.ktorytor + this.ktorytorbud, 27.9f, this.gdzie + 5f), this.wylosprzeszkod.transform.rotation);
 						this.przeszkoda.SetActive(true);
 						this.czygwiazdaschody12();
 						this.gdzie += 12f;
-						this.poziom = ((byte)2);
+						this.poziom = 2;
 						this.moznaschody = false;
 					}
 				}
 			}
 			else
 			{
-				if ((b2 == ((int)2)))
+				if ((b2 == 2))
 				{
 					// Level 2 rolls 1 to 8, or 1 to 4 when stairs are barred. 1 and 2 drop to
 					// level 1, 3 and 4 stay at level 2, 5 repeats the b12 stair, and 6 to 8 climb
 					// to level 3 on b23.
 					if ((this.moznaschody == flag))
 					{
-						this.los = ((byte)UnityEngine.Random.Range(1, 9));
+						this.los = (byte)UnityEngine.Random.Range(1, 9);
 					}
 					else
 					{
-						this.los = ((byte)UnityEngine.Random.Range(1, 5));
+						this.los = (byte)UnityEngine.Random.Range(1, 5);
 					}
 					b3 = this.los;
-					if (((b3 == ((int)1)) || (b3 == ((int)2))))
+					if (((b3 == 1) || (b3 == 2)))
 					{
 						// A drop to a lower roof adds a longer speed-scaled gap than staying
 						// level, which gives room for the fall.
-						this.gdzie += (3f * ((float)((float)biegnie.speed / 5f)));
+						this.gdzie += 3f * (biegnie.speed / 5f);
 						this.gdziestart = this.gdzie;
 						this.gdzie += 8f;
 						this.losujtorbud();
 						this.losujbud11();
-						this.budynek = (UnityEngine.Object.Instantiate(this.losowybud, new Vector3(((float)this.ktorytorbud), ((float)0), this.gdzie), this.losowybud.transform.rotation) as GameObject);
+						this.budynek = UnityEngine.Object.Instantiate(this.losowybud, new Vector3(this.ktorytorbud, 0, this.gdzie), this.losowybud.transform.rotation);
 						this.budynek.SetActive(true);
 						this.losujtor();
 						this.wys = 21.1f;
@@ -396,34 +396,34 @@ public class game_generator : MonoBehaviour
 						{
 							this.losujtor();
 							this.losujprzeszkode();
-							this.przeszkoda = (UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(((float)(this.ktorytor + this.ktorytorbud)), 20.5f, this.gdzie), this.wylosprzeszkod.transform.rotation) as GameObject);
+							this.przeszkoda = UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(this.ktorytor + this.ktorytorbud, 20.5f, this.gdzie), this.wylosprzeszkod.transform.rotation);
 							this.przeszkoda.SetActive(true);
 							this.czygwiazda();
 						}
 						this.losujtor();
 						this.losujprzeszkode();
-						this.przeszkoda = (UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(((float)(this.ktorytor + this.ktorytorbud)), 20.5f, this.gdzie + 5f), this.wylosprzeszkod.transform.rotation) as GameObject);
+						this.przeszkoda = UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(this.ktorytor + this.ktorytorbud, 20.5f, this.gdzie + 5f), this.wylosprzeszkod.transform.rotation);
 						this.przeszkoda.SetActive(true);
 						this.gdzie += 8f;
-						this.poziom = ((byte)1);
+						this.poziom = 1;
 						this.moznaschody = true;
 					}
 					else
 					{
-						if (((b3 == ((int)3)) || (b3 == ((int)4))))
+						if (((b3 == 3) || (b3 == 4)))
 						{
 							this.gdziestart = this.gdzie;
 							this.gdzie += 8f;
 							this.losujtorbud();
 							this.losujbud22();
-							this.budynek = (UnityEngine.Object.Instantiate(this.losowybud, new Vector3(((float)this.ktorytorbud), ((float)0), this.gdzie), this.losowybud.transform.rotation) as GameObject);
+							this.budynek = UnityEngine.Object.Instantiate(this.losowybud, new Vector3(this.ktorytorbud, 0, this.gdzie), this.losowybud.transform.rotation);
 							this.budynek.SetActive(true);
 							this.losujtor();
 							this.wys = 29.6f;
 							this.generujhajs();
 							this.losujtor();
 							this.losujprzeszkode();
-							this.przeszkoda = (UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(((float)(this.ktorytor + this.ktorytorbud)), 28.8f, this.gdzie), this.wylosprzeszkod.transform.rotation) as GameObject);
+							this.przeszkoda = UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(this.ktorytor + this.ktorytorbud, 28.8f, this.gdzie), this.wylosprzeszkod.transform.rotation);
 							this.przeszkoda.SetActive(true);
 							this.czygwiazda();
 							if ((this.moznaschody == flag))
@@ -433,21 +433,21 @@ public class game_generator : MonoBehaviour
 									num = UnityEngine.Random.Range(1, 4);
 									if ((num == 1))
 									{
-										this.rura = (UnityEngine.Object.Instantiate(this.dwierury, new Vector3(((float)this.ktorytorbud), 29.1f, this.gdzie - 1), this.dwierury.transform.rotation) as GameObject);
+										this.rura = UnityEngine.Object.Instantiate(this.dwierury, new Vector3(this.ktorytorbud, 29.1f, this.gdzie - 1), this.dwierury.transform.rotation);
 										this.rura.SetActive(true);
 									}
 									else
 									{
 										if ((num == 2))
 										{
-											this.rura = (UnityEngine.Object.Instantiate(this.dwierurywys, new Vector3(((float)this.ktorytorbud), 29.1f, this.gdzie - 1), this.dwierurywys.transform.rotation) as GameObject);
+											this.rura = UnityEngine.Object.Instantiate(this.dwierurywys, new Vector3(this.ktorytorbud, 29.1f, this.gdzie - 1), this.dwierurywys.transform.rotation);
 											this.rura.SetActive(true);
 										}
 										else
 										{
 											if ((num == 3))
 											{
-												this.rura = (UnityEngine.Object.Instantiate(this.murek, new Vector3(((float)this.ktorytorbud), 29.8f, this.gdzie - 1), this.murek.transform.rotation) as GameObject);
+												this.rura = UnityEngine.Object.Instantiate(this.murek, new Vector3(this.ktorytorbud, 29.8f, this.gdzie - 1), this.murek.transform.rotation);
 												this.rura.SetActive(true);
 											}
 										}
@@ -455,40 +455,40 @@ public class game_generator : MonoBehaviour
 								}
 							}
 							this.gdzie += 8f;
-							this.poziom = ((byte)2);
+							this.poziom = 2;
 							this.moznaschody = true;
 						}
 						else
 						{
-							if ((b3 == ((int)5)))
+							if ((b3 == 5))
 							{
-								this.gdzie += (5f * ((float)((float)biegnie.speed / 5f)));
+								this.gdzie += 5f * (biegnie.speed / 5f);
 								this.gdziestart = this.gdzie;
 								this.gdzie += 12f;
 								this.losujtorbud();
-								this.budynek = (UnityEngine.Object.Instantiate(this.b12wiezowiec_dlugimax, new Vector3(((float)this.ktorytorbud), ((float)0), this.gdzie), this.b12wiezowiec_dlugimax.transform.rotation) as GameObject);
+								this.budynek = UnityEngine.Object.Instantiate(this.b12wiezowiec_dlugimax, new Vector3(this.ktorytorbud, 0, this.gdzie), this.b12wiezowiec_dlugimax.transform.rotation);
 								this.budynek.SetActive(true);
 								this.losujtor();
 								this.wys = 19.1f;
 								this.generujhajsschodami();
 								this.losujtor();
 								this.losujprzeszkode();
-								this.przeszkoda = (UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(((float)(this.ktorytor + this.ktorytorbud)), 27.9f, this.gdzie + 5f), this.wylosprzeszkod.transform.rotation) as GameObject);
+								this.przeszkoda = UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(this.ktorytor + this.ktorytorbud, 27.9f, this.gdzie + 5f), this.wylosprzeszkod.transform.rotation);
 								this.przeszkoda.SetActive(true);
 								this.czygwiazdaschody12();
 								this.gdzie += 12f;
-								this.poziom = ((byte)2);
+								this.poziom = 2;
 								this.moznaschody = false;
 							}
 							else
 							{
-								if ((((b3 == ((int)6)) || (b3 == ((int)7))) || (b3 == ((int)8))))
+								if ((((b3 == 6) || (b3 == 7)) || (b3 == 8)))
 								{
-									this.gdzie += (1f * ((float)((float)biegnie.speed / 5f)));
+									this.gdzie += 1f * (biegnie.speed / 5f);
 									this.gdziestart = this.gdzie;
 									this.gdzie += 12f;
 									this.losujtorbud();
-									this.budynek = (UnityEngine.Object.Instantiate(this.b23wiezowiec_dlugimax, new Vector3(((float)this.ktorytorbud), ((float)0), this.gdzie), this.b23wiezowiec_dlugimax.transform.rotation) as GameObject);
+									this.budynek = UnityEngine.Object.Instantiate(this.b23wiezowiec_dlugimax, new Vector3(this.ktorytorbud, 0, this.gdzie), this.b23wiezowiec_dlugimax.transform.rotation);
 									this.budynek.SetActive(true);
 									this.losujtor();
 									this.wys = 27.5f;
@@ -498,15 +498,15 @@ public class game_generator : MonoBehaviour
 									// A b23 building gets two obstacles: one up the slope at
 									// z+8.76 and one at y 33.17 at the centre. Each one gets a
 									// freshly rolled lane and prefab.
-									this.przeszkoda = (UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(((float)(this.ktorytor + this.ktorytorbud)), 37.86f, this.gdzie + 8.76f), this.wylosprzeszkod.transform.rotation) as GameObject);
+									this.przeszkoda = UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(this.ktorytor + this.ktorytorbud, 37.86f, this.gdzie + 8.76f), this.wylosprzeszkod.transform.rotation);
 									this.przeszkoda.SetActive(true);
 									this.czygwiazdaschody23();
 									this.losujtor();
 									this.losujprzeszkode();
-									this.przeszkoda = (UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(((float)(this.ktorytor + this.ktorytorbud)), 33.17f, this.gdzie), this.wylosprzeszkod.transform.rotation) as GameObject);
+									this.przeszkoda = UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(this.ktorytor + this.ktorytorbud, 33.17f, this.gdzie), this.wylosprzeszkod.transform.rotation);
 									this.przeszkoda.SetActive(true);
 									this.gdzie += 12f;
-									this.poziom = ((byte)3);
+									this.poziom = 3;
 									this.moznaschody = false;
 								}
 							}
@@ -515,30 +515,30 @@ public class game_generator : MonoBehaviour
 				}
 				else
 				{
-					if ((b2 == ((int)3)))
+					if ((b2 == 3))
 					{
 						// Level 3 rolls 1 to 9, or 1 to 7 when stairs are barred. This removes 8
 						// (the b12 stair) and 9 (the b23 stair). 5 to 7 keep the short level-3
 						// roof with only 4 units of half-length.
 						if ((this.moznaschody == flag))
 						{
-							this.los = ((byte)UnityEngine.Random.Range(1, 10));
+							this.los = (byte)UnityEngine.Random.Range(1, 10);
 						}
 						else
 						{
-							this.los = ((byte)UnityEngine.Random.Range(1, 8));
+							this.los = (byte)UnityEngine.Random.Range(1, 8);
 						}
 						b3 = this.los;
-						if (((b3 == ((int)1)) || (b3 == ((int)2))))
+						if (((b3 == 1) || (b3 == 2)))
 						{
 							// Dropping two levels to level 1 uses the largest speed-scaled gap, 7
 							// times speed/5.
-							this.gdzie += (7f * ((float)((float)biegnie.speed / 5f)));
+							this.gdzie += 7f * (biegnie.speed / 5f);
 							this.gdziestart = this.gdzie;
 							this.gdzie += 8f;
 							this.losujtorbud();
 							this.losujbud11();
-							this.budynek = (UnityEngine.Object.Instantiate(this.losowybud, new Vector3(((float)this.ktorytorbud), ((float)0), this.gdzie), this.losowybud.transform.rotation) as GameObject);
+							this.budynek = UnityEngine.Object.Instantiate(this.losowybud, new Vector3(this.ktorytorbud, 0, this.gdzie), this.losowybud.transform.rotation);
 							this.budynek.SetActive(true);
 							this.losujtor();
 							this.wys = 21.1f;
@@ -547,108 +547,108 @@ public class game_generator : MonoBehaviour
 							{
 								this.losujtor();
 								this.losujprzeszkode();
-								this.przeszkoda = (UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(((float)(this.ktorytor + this.ktorytorbud)), 20.5f, this.gdzie), this.wylosprzeszkod.transform.rotation) as GameObject);
+								this.przeszkoda = UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(this.ktorytor + this.ktorytorbud, 20.5f, this.gdzie), this.wylosprzeszkod.transform.rotation);
 								this.przeszkoda.SetActive(true);
 								this.czygwiazda();
 							}
 							this.losujtor();
 							this.losujprzeszkode();
-							this.przeszkoda = (UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(((float)(this.ktorytor + this.ktorytorbud)), 20.5f, this.gdzie + 5f), this.wylosprzeszkod.transform.rotation) as GameObject);
+							this.przeszkoda = UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(this.ktorytor + this.ktorytorbud, 20.5f, this.gdzie + 5f), this.wylosprzeszkod.transform.rotation);
 							this.przeszkoda.SetActive(true);
 							this.gdzie += 8f;
-							this.poziom = ((byte)1);
+							this.poziom = 1;
 							this.moznaschody = true;
 						}
 						else
 						{
-							if (((b3 == ((int)3)) || (b3 == ((int)4))))
+							if (((b3 == 3) || (b3 == 4)))
 							{
-								this.gdzie += (4f * ((float)((float)biegnie.speed / 5f)));
+								this.gdzie += 4f * (biegnie.speed / 5f);
 								this.gdziestart = this.gdzie;
 								this.gdzie += 8f;
 								this.losujtorbud();
 								this.losujbud22();
-								this.budynek = (UnityEngine.Object.Instantiate(this.losowybud, new Vector3(((float)this.ktorytorbud), ((float)0), this.gdzie), this.losowybud.transform.rotation) as GameObject);
+								this.budynek = UnityEngine.Object.Instantiate(this.losowybud, new Vector3(this.ktorytorbud, 0, this.gdzie), this.losowybud.transform.rotation);
 								this.budynek.SetActive(true);
 								this.losujtor();
 								this.wys = 29.6f;
 								this.generujhajs();
 								this.losujtor();
 								this.losujprzeszkode();
-								this.przeszkoda = (UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(((float)(this.ktorytor + this.ktorytorbud)), 28.8f, this.gdzie), this.wylosprzeszkod.transform.rotation) as GameObject);
+								this.przeszkoda = UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(this.ktorytor + this.ktorytorbud, 28.8f, this.gdzie), this.wylosprzeszkod.transform.rotation);
 								this.przeszkoda.SetActive(true);
 								this.czygwiazda();
 								this.gdzie += 8f;
-								this.poziom = ((byte)2);
+								this.poziom = 2;
 								this.moznaschody = true;
 							}
 							else
 							{
-								if ((((b3 == ((int)5)) || (b3 == ((int)6))) || (b3 == ((int)7))))
+								if ((((b3 == 5) || (b3 == 6)) || (b3 == 7)))
 								{
 									this.gdziestart = this.gdzie;
 									this.gdzie += 4f;
 									this.losujtorbud();
-									this.budynek = (UnityEngine.Object.Instantiate(this.b33wiezowiec, new Vector3(((float)this.ktorytorbud), ((float)0), this.gdzie), this.b33wiezowiec.transform.rotation) as GameObject);
+									this.budynek = UnityEngine.Object.Instantiate(this.b33wiezowiec, new Vector3(this.ktorytorbud, 0, this.gdzie), this.b33wiezowiec.transform.rotation);
 									this.budynek.SetActive(true);
 									this.losujtor();
 									this.wys = 40.1f;
 									this.generujhajskrotki();
 									this.losujtor();
 									this.losujprzeszkode();
-									this.przeszkoda = (UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(((float)(this.ktorytor + this.ktorytorbud)), 39.8f, this.gdzie), this.wylosprzeszkod.transform.rotation) as GameObject);
+									this.przeszkoda = UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(this.ktorytor + this.ktorytorbud, 39.8f, this.gdzie), this.wylosprzeszkod.transform.rotation);
 									this.przeszkoda.SetActive(true);
 									this.czygwiazda();
 									this.gdzie += 4f;
-									this.poziom = ((byte)3);
+									this.poziom = 3;
 									this.moznaschody = true;
 								}
 								else
 								{
-									if ((b3 == ((int)8)))
+									if ((b3 == 8))
 									{
-										this.gdzie += (6f * ((float)((float)biegnie.speed / 5f)));
+										this.gdzie += 6f * (biegnie.speed / 5f);
 										this.gdziestart = this.gdzie;
 										this.gdzie += 12f;
 										this.losujtorbud();
-										this.budynek = (UnityEngine.Object.Instantiate(this.b12wiezowiec_dlugimax, new Vector3(((float)this.ktorytorbud), ((float)0), this.gdzie), this.b12wiezowiec_dlugimax.transform.rotation) as GameObject);
+										this.budynek = UnityEngine.Object.Instantiate(this.b12wiezowiec_dlugimax, new Vector3(this.ktorytorbud, 0, this.gdzie), this.b12wiezowiec_dlugimax.transform.rotation);
 										this.budynek.SetActive(true);
 										this.losujtor();
 										this.wys = 19.1f;
 										this.generujhajsschodami();
 										this.losujtor();
 										this.losujprzeszkode();
-										this.przeszkoda = (UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(((float)(this.ktorytor + this.ktorytorbud)), 27.9f, this.gdzie + 5f), this.wylosprzeszkod.transform.rotation) as GameObject);
+										this.przeszkoda = UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(this.ktorytor + this.ktorytorbud, 27.9f, this.gdzie + 5f), this.wylosprzeszkod.transform.rotation);
 										this.przeszkoda.SetActive(true);
 										this.czygwiazdaschody12();
 										this.gdzie += 12f;
-										this.poziom = ((byte)2);
+										this.poziom = 2;
 										this.moznaschody = false;
 									}
 									else
 									{
-										if ((b3 == ((int)9)))
+										if ((b3 == 9))
 										{
-											this.gdzie += (3f * ((float)((float)biegnie.speed / 5f)));
+											this.gdzie += 3f * (biegnie.speed / 5f);
 											this.gdziestart = this.gdzie;
 											this.gdzie += 12f;
 											this.losujtorbud();
-											this.budynek = (UnityEngine.Object.Instantiate(this.b23wiezowiec_dlugimax, new Vector3(((float)this.ktorytorbud), ((float)0), this.gdzie), this.b23wiezowiec_dlugimax.transform.rotation) as GameObject);
+											this.budynek = UnityEngine.Object.Instantiate(this.b23wiezowiec_dlugimax, new Vector3(this.ktorytorbud, 0, this.gdzie), this.b23wiezowiec_dlugimax.transform.rotation);
 											this.budynek.SetActive(true);
 											this.losujtor();
 											this.wys = 27.5f;
 											this.generujhajsschodami2();
 											this.losujtor();
 											this.losujprzeszkode();
-											this.przeszkoda = (UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(((float)(this.ktorytor + this.ktorytorbud)), 37.86f, this.gdzie + 8.76f), this.wylosprzeszkod.transform.rotation) as GameObject);
+											this.przeszkoda = UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(this.ktorytor + this.ktorytorbud, 37.86f, this.gdzie + 8.76f), this.wylosprzeszkod.transform.rotation);
 											this.przeszkoda.SetActive(true);
 											this.czygwiazdaschody23();
 											this.losujtor();
 											this.losujprzeszkode();
-											this.przeszkoda = (UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(((float)(this.ktorytor + this.ktorytorbud)), 33.17f, this.gdzie), this.wylosprzeszkod.transform.rotation) as GameObject);
+											this.przeszkoda = UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(this.ktorytor + this.ktorytorbud, 33.17f, this.gdzie), this.wylosprzeszkod.transform.rotation);
 											this.przeszkoda.SetActive(true);
 											this.gdzie += 12f;
-											this.poziom = ((byte)3);
+											this.poziom = 3;
 											this.moznaschody = false;
 										}
 									}
@@ -721,7 +721,7 @@ public class game_generator : MonoBehaviour
 		this.skadrzucac = UnityEngine.Random.Range(1, 9);
 		while ((this.skadrzucac <= UnityEngine.Random.Range(9, 18)))
 		{
-			this.bonus = (UnityEngine.Object.Instantiate(this.kasa, new Vector3(((float)(this.ktorytor + this.ktorytorbud)), this.wys, this.gdziestart + this.skadrzucac), this.kasa.transform.rotation) as GameObject);
+			this.bonus = UnityEngine.Object.Instantiate(this.kasa, new Vector3(this.ktorytor + this.ktorytorbud, this.wys, this.gdziestart + this.skadrzucac), this.kasa.transform.rotation);
 			this.bonus.SetActive(true);
 			this.skadrzucac += 1f;
 		}
@@ -736,7 +736,7 @@ public class game_generator : MonoBehaviour
 		this.skadrzucac = UnityEngine.Random.Range(1, 4);
 		while ((this.skadrzucac <= UnityEngine.Random.Range(5, 8)))
 		{
-			this.bonus = (UnityEngine.Object.Instantiate(this.kasa, new Vector3(((float)(this.ktorytor + this.ktorytorbud)), this.wys, this.gdziestart + this.skadrzucac), this.kasa.transform.rotation) as GameObject);
+			this.bonus = UnityEngine.Object.Instantiate(this.kasa, new Vector3(this.ktorytor + this.ktorytorbud, this.wys, this.gdziestart + this.skadrzucac), this.kasa.transform.rotation);
 			this.bonus.SetActive(true);
 			this.skadrzucac += 1f;
 		}
@@ -752,7 +752,7 @@ public class game_generator : MonoBehaviour
 		this.skadrzucac = UnityEngine.Random.Range(1, 9);
 		while ((this.skadrzucac <= UnityEngine.Random.Range(9, 24)))
 		{
-			this.bonus = (UnityEngine.Object.Instantiate(this.kasa, new Vector3(((float)(this.ktorytor + this.ktorytorbud)), this.wys + (this.skadrzucac * 0.6f), this.gdziestart + this.skadrzucac), this.kasa.transform.rotation) as GameObject);
+			this.bonus = UnityEngine.Object.Instantiate(this.kasa, new Vector3(this.ktorytor + this.ktorytorbud, this.wys + (this.skadrzucac * 0.6f), this.gdziestart + this.skadrzucac), this.kasa.transform.rotation);
 			this.bonus.SetActive(true);
 			this.skadrzucac += 1f;
 		}
@@ -767,7 +767,7 @@ public class game_generator : MonoBehaviour
 		this.skadrzucac = UnityEngine.Random.Range(1, 9);
 		while ((this.skadrzucac <= UnityEngine.Random.Range(9, 24)))
 		{
-			this.bonus = (UnityEngine.Object.Instantiate(this.kasa, new Vector3(((float)(this.ktorytor + this.ktorytorbud)), this.wys + (this.skadrzucac * 0.53f), this.gdziestart + this.skadrzucac), this.kasa.transform.rotation) as GameObject);
+			this.bonus = UnityEngine.Object.Instantiate(this.kasa, new Vector3(this.ktorytor + this.ktorytorbud, this.wys + (this.skadrzucac * 0.53f), this.gdziestart + this.skadrzucac), this.kasa.transform.rotation);
 			this.bonus.SetActive(true);
 			this.skadrzucac += 1f;
 		}
@@ -782,7 +782,7 @@ public class game_generator : MonoBehaviour
 	{
 		if ((UnityEngine.Random.Range(0, 6) == 1))
 		{
-			this.bonus = (UnityEngine.Object.Instantiate(this.star, new Vector3(((float)(this.ktorytor + this.ktorytorbud)), this.wys + 0.3f, this.gdzie - 4f), this.star.transform.rotation) as GameObject);
+			this.bonus = UnityEngine.Object.Instantiate(this.star, new Vector3(this.ktorytor + this.ktorytorbud, this.wys + 0.3f, this.gdzie - 4f), this.star.transform.rotation);
 			this.bonus.SetActive(true);
 		}
 		this.losujtor();
@@ -793,19 +793,19 @@ public class game_generator : MonoBehaviour
 			int num = UnityEngine.Random.Range(1, 4);
 			if ((num == 1))
 			{
-				this.bonus = (UnityEngine.Object.Instantiate(this.megajump, new Vector3(((float)(this.ktorytor + this.ktorytorbud)), this.wys + 0.7f, this.gdzie - 6f), this.megajump.transform.rotation) as GameObject);
+				this.bonus = UnityEngine.Object.Instantiate(this.megajump, new Vector3(this.ktorytor + this.ktorytorbud, this.wys + 0.7f, this.gdzie - 6f), this.megajump.transform.rotation);
 			}
 			else
 			{
 				if ((num == 2))
 				{
-					this.bonus = (UnityEngine.Object.Instantiate(this.dublejump, new Vector3(((float)(this.ktorytor + this.ktorytorbud)), this.wys + 0.1f, this.gdzie - 6f), this.dublejump.transform.rotation) as GameObject);
+					this.bonus = UnityEngine.Object.Instantiate(this.dublejump, new Vector3(this.ktorytor + this.ktorytorbud, this.wys + 0.1f, this.gdzie - 6f), this.dublejump.transform.rotation);
 				}
 				else
 				{
 					if ((num == 3))
 					{
-						this.bonus = (UnityEngine.Object.Instantiate(this.jetpack, new Vector3(((float)(this.ktorytor + this.ktorytorbud)), this.wys, this.gdzie - 6f), this.jetpack.transform.rotation) as GameObject);
+						this.bonus = UnityEngine.Object.Instantiate(this.jetpack, new Vector3(this.ktorytor + this.ktorytorbud, this.wys, this.gdzie - 6f), this.jetpack.transform.rotation);
 					}
 				}
 			}
@@ -821,7 +821,7 @@ public class game_generator : MonoBehaviour
 	{
 		if ((UnityEngine.Random.Range(0, 7) == 1))
 		{
-			this.bonus = (UnityEngine.Object.Instantiate(this.star, new Vector3(((float)(this.ktorytor + this.ktorytorbud)), this.wys + 8.5f, this.gdzie + 3.5f), this.star.transform.rotation) as GameObject);
+			this.bonus = UnityEngine.Object.Instantiate(this.star, new Vector3(this.ktorytor + this.ktorytorbud, this.wys + 8.5f, this.gdzie + 3.5f), this.star.transform.rotation);
 			this.bonus.SetActive(true);
 		}
 	}
@@ -833,7 +833,7 @@ public class game_generator : MonoBehaviour
 	{
 		if ((UnityEngine.Random.Range(0, 7) == 1))
 		{
-			this.bonus = (UnityEngine.Object.Instantiate(this.star, new Vector3(((float)(this.ktorytor + this.ktorytorbud)), this.wys + 9.4f, this.gdzie + 3.5f), this.star.transform.rotation) as GameObject);
+			this.bonus = UnityEngine.Object.Instantiate(this.star, new Vector3(this.ktorytor + this.ktorytorbud, this.wys + 9.4f, this.gdzie + 3.5f), this.star.transform.rotation);
 			this.bonus.SetActive(true);
 		}
 	}

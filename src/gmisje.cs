@@ -46,7 +46,7 @@ public class gmisje : UnityEngine.MonoBehaviour
         // The set number is cached here for dawaj and the set banner, while the loop below reads
         // the key again; both come from the same key, which game_czyzderzenie writes on a first
         // run before this Start.
-        zestaw = ((System.Byte)(UnityEngine.PlayerPrefs.GetInt("zestaw")));
+        zestaw = (byte)UnityEngine.PlayerPrefs.GetInt("zestaw");
         // Both records are read once per run, so a record beaten during the run does not raise the
         // bar again until the next Start.
         staryrecpkt = UnityEngine.PlayerPrefs.GetInt("recpoints");
@@ -477,7 +477,7 @@ public class gmisje : UnityEngine.MonoBehaviour
             {
                 // The wait comes before the first check, so nothing is checked during the first
                 // second of a run.
-                yield return ((object)(new UnityEngine.WaitForSeconds(((float)(1)))));
+                yield return new UnityEngine.WaitForSeconds(1);
                 dawaj();
             }
             yield break;
@@ -1154,7 +1154,7 @@ public class gmisje : UnityEngine.MonoBehaviour
         newscore.GetComponent<UnityEngine.Animation>().Play("new_score");
         // If this component is disabled or destroyed during the wait, the coroutine stops and the
         // banner stays visible.
-        yield return ((object)(new UnityEngine.WaitForSeconds(((float)(2.5F)))));
+        yield return new UnityEngine.WaitForSeconds(2.5f);
         newscore.SetActive(false);
         yield break;
     }
@@ -1167,7 +1167,7 @@ public class gmisje : UnityEngine.MonoBehaviour
         this.GetComponent<UnityEngine.AudioSource>().PlayOneShot(nowydistaud);
         newdistance.SetActive(true);
         newdistance.GetComponent<UnityEngine.Animation>().Play("new_distance");
-        yield return ((object)(new UnityEngine.WaitForSeconds(((float)(2.5F)))));
+        yield return new UnityEngine.WaitForSeconds(2.5f);
         newdistance.SetActive(false);
         yield break;
     }

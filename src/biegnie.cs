@@ -52,19 +52,17 @@ public class biegnie : MonoBehaviour
 		{
 			// Only the forward z velocity is overwritten, so sideways and vertical motion from
 			// physics are kept.
-			float num = biegnie.speed;
 			Vector3 velocity = GetComponent<Rigidbody>().velocity;
-			velocity.z = num;
+			velocity.z = biegnie.speed;
 			GetComponent<Rigidbody>().velocity = velocity;
 		}
 	}
 
 	public virtual IEnumerator zwiekszajspeed()
 	{
-		bool @in = true;
 		// Keeps running while biegnij stays true; once it is false the loop ends after its current
 		// wait.
-		while (biegnie.biegnij == @in)
+		while (biegnie.biegnij)
 		{
 			yield return new WaitForSeconds(10);
 			if (!game_czyzderzenie.tutorial)

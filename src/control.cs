@@ -147,17 +147,16 @@ public class control : MonoBehaviour {
 	}
 
 	void jump () {
-		bool prawda = true;
 		// przerwa blocks repeat jumps for 0.2 s after each one, so one swipe cannot fire twice
 		// while the ground trigger is still touching.
 		if (!biegnie.uderzyl && !slizga && !game_czyzderzenie.tutorial && !przerwa) {
 			// In the air a jump is only allowed with the double-jump upgrade and exactly one jump
 			// left; landing resets skokow to 2 or 1.
-			if (game_czygrunt.czygrunt || (kasa.dublejump == prawda && game_czygrunt.skokow == 1)) {
+			if (game_czygrunt.czygrunt || (kasa.dublejump && game_czygrunt.skokow == 1)) {
 				StartCoroutine (poczekaj ());
 				jumpglos ();
 				ziom.GetComponent <Rigidbody>().AddForce (ziom.transform.up * 550);
-				if (!wysokiskok && (kasa.dublejump == prawda || kasa.jetpack == prawda)) StartCoroutine (czywysokiskok ());
+				if (!wysokiskok && (kasa.dublejump || kasa.jetpack)) StartCoroutine (czywysokiskok ());
 				// The check keeps the byte from wrapping past zero to 255.
 				if (game_czygrunt.skokow > 0) game_czygrunt.skokow -= 1;
 				gmisje.skoki += 1;
@@ -171,11 +170,10 @@ public class control : MonoBehaviour {
 	}
 
 	void slizg2 () {
-		bool prawda = true;
 		// Sliding needs ground, no running slide, and a slide spot; in the air the swipe pushes
 		// the runner down instead.
-		if (game_czygrunt.czygrunt == prawda && slizga == false)	{
-			if (game_czyslizg.mozna == prawda) {
+		if (game_czygrunt.czygrunt && slizga == false)	{
+			if (game_czyslizg.mozna) {
 				slizga = true;
 				GetComponent <AudioSource>().PlayOneShot (sslizg);
 				koles.GetComponent <Animator>().SetTrigger ("k_slizg");
@@ -216,8 +214,7 @@ public class control : MonoBehaviour {
 	/// high jump and starts the camera move.
 	/// </summary>
 	IEnumerator czywysokiskok()	{
-		bool prawda = true;
-		if (kasa.megajump == prawda) yield return new WaitForSeconds (1);
+		if (kasa.megajump) yield return new WaitForSeconds (1);
 		else yield return new WaitForSeconds (2);
 		if (!game_czygrunt.czygrunt && !game_czywysoko.dotklo && !wysokiskok) {
 			wysokiskok = true;

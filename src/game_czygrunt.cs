@@ -32,7 +32,6 @@ public class game_czygrunt : MonoBehaviour {
 	}
 	
 	void OnTriggerEnter (Collider other) {
-		bool prawda = true;
 		if (!biegnie.uderzyl) {
 			if (other.gameObject.tag == "grunt" || other.gameObject.tag == "schody") {
 				if (!biegnie.uderzyl) {
@@ -41,7 +40,7 @@ public class game_czygrunt : MonoBehaviour {
 					dotykanych += 1;
 					StartCoroutine (niewiej ());
 					// Landing refills jumps: 2 with double jump, otherwise 1.
-					if (kasa.dublejump == prawda) skokow = 2;
+					if (kasa.dublejump) skokow = 2;
 					else skokow = 1;
 					// A fall slower than 13 down gets a normal landing; faster falls roll and get
 					// a small upward push.
@@ -105,9 +104,8 @@ public class game_czygrunt : MonoBehaviour {
 	}
 	
 	IEnumerator niewiej () {
-		bool prawda = true;
 		// Fades out much faster, 0.02 every 0.01 s, stopping near silent or on leaving the ground.
-		while (wieje.GetComponent <AudioSource>().volume > 0.03f && czygrunt == prawda) {
+		while (wieje.GetComponent <AudioSource>().volume > 0.03f && czygrunt) {
 			wieje.GetComponent <AudioSource>().volume = wieje.GetComponent <AudioSource>().volume - 0.02f;
 			yield return new WaitForSeconds (0.01f);
 		}

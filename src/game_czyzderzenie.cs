@@ -267,8 +267,6 @@ public class game_czyzderzenie : MonoBehaviour
 	/// </summary>
 	public virtual System.Collections.IEnumerator koniec()
 	{
-		// x is simply true. The done comparisons below are plain true checks.
-		bool x = true;
 		// Set at once, so later trigger steps no longer start another koniec.
 		sawyniki = true;
 		(kamera_kolesia.GetComponent("BlurOptimized") as MonoBehaviour).enabled = false;
@@ -303,7 +301,7 @@ public class game_czyzderzenie : MonoBehaviour
 		// The set advances only when all three missions are done. zwieksza stops a second koniec
 		// on this object from doing it. The static zwiekszono stops it across objects until Start
 		// resets it.
-		if (gmisje.done1 == x && gmisje.done2 == x && gmisje.done3 == x && !zwiekszono && !zwieksza)
+		if (gmisje.done1 && gmisje.done2 && gmisje.done3 && !zwiekszono && !zwieksza)
 		{
 			zwieksza = true;
 			yield return new WaitForSeconds(1f);
@@ -336,8 +334,7 @@ public class game_czyzderzenie : MonoBehaviour
 		{
 			reszty = true;
 			PlayerPrefs.SetInt("bank", PlayerPrefs.GetInt("bank") + kasa.hd);
-			int x = PlayerPrefs.GetInt("zestaw");
-			switch (x)
+			switch (PlayerPrefs.GetInt("zestaw"))
 			{
 			case 2:
 				if (!gmisje.done1)
@@ -480,8 +477,7 @@ public class game_czyzderzenie : MonoBehaviour
 	/// </summary>
 	public virtual void upmisje()
 	{
-		int x = PlayerPrefs.GetInt("zestaw");
-		switch (x)
+		switch (PlayerPrefs.GetInt("zestaw"))
 		{
 		case 1:
 			zestaw.GetComponent<GUIText>().text = "Missions (set 1)";
@@ -1278,14 +1274,13 @@ public class game_czyzderzenie : MonoBehaviour
 	/// </summary>
 	public virtual void czyrekord()
 	{
-		bool x = true;
-		if (gmisje.staryrecpktzal == x)
+		if (gmisje.staryrecpktzal)
 		{
 			// The score is stored with the same formula the count-up and missions use: (dystans +
 			// hd) * ile.
 			PlayerPrefs.SetInt("recpoints", (liczpkt.dystans + kasa.hd) * gra_mnoznik.ile);
 		}
-		if (gmisje.staryrecdistzal == x)
+		if (gmisje.staryrecdistzal)
 		{
 			PlayerPrefs.SetInt("recdistance", liczpkt.dystans);
 		}
@@ -1349,53 +1344,52 @@ public class game_czyzderzenie : MonoBehaviour
 			}
 			// This choice is saved so the next start can avoid repeating it.
 			PlayerPrefs.SetInt("lasttlo", tlo);
-			byte b = tlo;
-			if (b == 1)
+			if (tlo == 1)
 			{
 				tlo1.GetComponent<AudioSource>().Play();
 				return;
 			}
-			if (b == 2)
+			if (tlo == 2)
 			{
 				tlo2.GetComponent<AudioSource>().Play();
 				return;
 			}
-			if (b == 3)
+			if (tlo == 3)
 			{
 				tlo3.GetComponent<AudioSource>().Play();
 				return;
 			}
-			if (b == 4)
+			if (tlo == 4)
 			{
 				tlo4.GetComponent<AudioSource>().Play();
 				return;
 			}
-			if (b == 5)
+			if (tlo == 5)
 			{
 				tlo5.GetComponent<AudioSource>().Play();
 				return;
 			}
-			if (b == 6)
+			if (tlo == 6)
 			{
 				tlo6.GetComponent<AudioSource>().Play();
 				return;
 			}
-			if (b == 7)
+			if (tlo == 7)
 			{
 				tlo7.GetComponent<AudioSource>().Play();
 				return;
 			}
-			if (b == 8)
+			if (tlo == 8)
 			{
 				tlo8.GetComponent<AudioSource>().Play();
 				return;
 			}
-			if (b == 9)
+			if (tlo == 9)
 			{
 				tlo9.GetComponent<AudioSource>().Play();
 				return;
 			}
-			if (b == 10)
+			if (tlo == 10)
 			{
 				tlo10.GetComponent<AudioSource>().Play();
 			}

@@ -136,11 +136,7 @@ public class game_generator : MonoBehaviour
 		int b;
 		int num2;
 		int num;
-		byte b2;
-		byte b3;
-		// flag is only ever true. The outer loop ends once generuj is set to false, which is
-		// checked once per building.
-		bool flag = true;
+		// The outer loop ends once generuj is set to false, which is checked once per building.
 		if (this.zestaw == 1)
 		{
 			this.gdzie += 230f;
@@ -161,7 +157,7 @@ public class game_generator : MonoBehaviour
 		this.gdzie += 4f;
 		this.poziom = 3;
 		this.moznaschody = true;
-		while ((this.generuj == flag))
+		while (this.generuj)
 		{
 			// This polls once a second instead of every frame. Generation stalls while gdzie is
 			// more than 300 ahead of ziom and resumes as the player closes in.
@@ -175,7 +171,7 @@ public class game_generator : MonoBehaviour
 			this.gdzie += 4f * (biegnie.speed / 5f);
 			// bud_dod_odstep flips back to true on any step that skips this block. A side building
 			// can therefore appear at most every other step, and never when bud_dodatkowe is off.
-			if ((this.bud_dod_odstep == flag) && (this.bud_dodatkowe == flag))
+			if (this.bud_dod_odstep && this.bud_dodatkowe)
 			{
 				// Random.Range with ints excludes the max, so num is 1 to coile-1. The chance of a
 				// side building is 5/(coile-1): with coile 8 that is 5/7, with 25 it is 5/24.
@@ -253,12 +249,11 @@ public class game_generator : MonoBehaviour
 			{
 				this.bud_dod_odstep = true;
 			}
-			b2 = this.poziom;
 			// Level 1 rolls 1 to 3, or only 1 to 2 when stairs are barred. 1 and 2 place another
 			// level-1 building, and 3 places the b12 stair that climbs to level 2.
-			if ((b2 == 1))
+			if (this.poziom == 1)
 			{
-				if ((this.moznaschody == flag))
+				if (this.moznaschody)
 				{
 					this.los = (byte)UnityEngine.Random.Range(1, 4);
 				}
@@ -266,8 +261,7 @@ public class game_generator : MonoBehaviour
 				{
 					this.los = (byte)UnityEngine.Random.Range(1, 3);
 				}
-				b3 = this.los;
-				if (((b3 == 1) || (b3 == 2)))
+				if (this.los == 1 || this.los == 2)
 				{
 					// gdziestart is taken before gdzie moves to the building centre, so the coin
 					// offsets in generujhajs count from the start of this segment.
@@ -295,7 +289,7 @@ public class game_generator : MonoBehaviour
 					// The pipe or wall option is only rolled when the previous building was not a
 					// stair. These pieces sit on the building centre lane, ktorytorbud, with no
 					// ktorytor offset.
-					if ((this.moznaschody == flag))
+					if (this.moznaschody)
 					{
 						if ((UnityEngine.Random.Range(0, 2) == 1))
 						{
@@ -336,7 +330,7 @@ public class game_generator : MonoBehaviour
 				}
 				else
 				{
-					if (b3 == 3)
+					if (this.los == 3)
 					{
 						// Stair buildings are 12 units to each side of centre instead of 8. They
 						// get their own speed-scaled lead-in and leave moznaschody false.
@@ -362,12 +356,12 @@ public class game_generator : MonoBehaviour
 			}
 			else
 			{
-				if ((b2 == 2))
+				if (this.poziom == 2)
 				{
 					// Level 2 rolls 1 to 8, or 1 to 4 when stairs are barred. 1 and 2 drop to
 					// level 1, 3 and 4 stay at level 2, 5 repeats the b12 stair, and 6 to 8 climb
 					// to level 3 on b23.
-					if ((this.moznaschody == flag))
+					if (this.moznaschody)
 					{
 						this.los = (byte)UnityEngine.Random.Range(1, 9);
 					}
@@ -375,8 +369,7 @@ public class game_generator : MonoBehaviour
 					{
 						this.los = (byte)UnityEngine.Random.Range(1, 5);
 					}
-					b3 = this.los;
-					if (((b3 == 1) || (b3 == 2)))
+					if (this.los == 1 || this.los == 2)
 					{
 						// A drop to a lower roof adds a longer speed-scaled gap than staying
 						// level, which gives room for the fall.
@@ -410,7 +403,7 @@ public class game_generator : MonoBehaviour
 					}
 					else
 					{
-						if (((b3 == 3) || (b3 == 4)))
+						if (this.los == 3 || this.los == 4)
 						{
 							this.gdziestart = this.gdzie;
 							this.gdzie += 8f;
@@ -426,7 +419,7 @@ public class game_generator : MonoBehaviour
 							this.przeszkoda = UnityEngine.Object.Instantiate(this.wylosprzeszkod, new Vector3(this.ktorytor + this.ktorytorbud, 28.8f, this.gdzie), this.wylosprzeszkod.transform.rotation);
 							this.przeszkoda.SetActive(true);
 							this.czygwiazda();
-							if ((this.moznaschody == flag))
+							if (this.moznaschody)
 							{
 								if ((UnityEngine.Random.Range(0, 2) == 1))
 								{
@@ -460,7 +453,7 @@ public class game_generator : MonoBehaviour
 						}
 						else
 						{
-							if ((b3 == 5))
+							if (this.los == 5)
 							{
 								this.gdzie += 5f * (biegnie.speed / 5f);
 								this.gdziestart = this.gdzie;
@@ -482,7 +475,7 @@ public class game_generator : MonoBehaviour
 							}
 							else
 							{
-								if ((((b3 == 6) || (b3 == 7)) || (b3 == 8)))
+								if (this.los == 6 || this.los == 7 || this.los == 8)
 								{
 									this.gdzie += 1f * (biegnie.speed / 5f);
 									this.gdziestart = this.gdzie;
@@ -515,12 +508,12 @@ public class game_generator : MonoBehaviour
 				}
 				else
 				{
-					if ((b2 == 3))
+					if (this.poziom == 3)
 					{
 						// Level 3 rolls 1 to 9, or 1 to 7 when stairs are barred. This removes 8
 						// (the b12 stair) and 9 (the b23 stair). 5 to 7 keep the short level-3
 						// roof with only 4 units of half-length.
-						if ((this.moznaschody == flag))
+						if (this.moznaschody)
 						{
 							this.los = (byte)UnityEngine.Random.Range(1, 10);
 						}
@@ -528,8 +521,7 @@ public class game_generator : MonoBehaviour
 						{
 							this.los = (byte)UnityEngine.Random.Range(1, 8);
 						}
-						b3 = this.los;
-						if (((b3 == 1) || (b3 == 2)))
+						if (this.los == 1 || this.los == 2)
 						{
 							// Dropping two levels to level 1 uses the largest speed-scaled gap, 7
 							// times speed/5.
@@ -561,7 +553,7 @@ public class game_generator : MonoBehaviour
 						}
 						else
 						{
-							if (((b3 == 3) || (b3 == 4)))
+							if (this.los == 3 || this.los == 4)
 							{
 								this.gdzie += 4f * (biegnie.speed / 5f);
 								this.gdziestart = this.gdzie;
@@ -584,7 +576,7 @@ public class game_generator : MonoBehaviour
 							}
 							else
 							{
-								if ((((b3 == 5) || (b3 == 6)) || (b3 == 7)))
+								if (this.los == 5 || this.los == 6 || this.los == 7)
 								{
 									this.gdziestart = this.gdzie;
 									this.gdzie += 4f;
@@ -605,7 +597,7 @@ public class game_generator : MonoBehaviour
 								}
 								else
 								{
-									if ((b3 == 8))
+									if (this.los == 8)
 									{
 										this.gdzie += 6f * (biegnie.speed / 5f);
 										this.gdziestart = this.gdzie;
@@ -627,7 +619,7 @@ public class game_generator : MonoBehaviour
 									}
 									else
 									{
-										if ((b3 == 9))
+										if (this.los == 9)
 										{
 											this.gdzie += 3f * (biegnie.speed / 5f);
 											this.gdziestart = this.gdzie;

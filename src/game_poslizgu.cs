@@ -22,10 +22,9 @@ public class game_poslizgu : MonoBehaviour
     
     public void OnTriggerExit(Collider other)
     {   
-        var i = true;
         // Exiting a "rury" trigger only ends the slide when control.slizga is set; leaving while
         // not sliding keeps niewstawaj true.
-        if (other.gameObject.tag == "rury" && control.slizga == i)
+        if (other.gameObject.tag == "rury" && control.slizga)
         {
             koles.GetComponent<Animator>().SetTrigger("k_slizg_up");
             control.slizga = false;

@@ -40,9 +40,6 @@ public class gmisje : UnityEngine.MonoBehaviour
     public UnityEngine.AudioClip misjaokall;
     public virtual System.Collections.IEnumerator Start()
     {
-        // Compared against sprawdzaj so the checking loop runs while sprawdzaj stays true and
-        // stops once another script sets it false.
-        bool x = true;
         // The set number is cached here for dawaj and the set banner, while the loop below reads
         // the key again; both come from the same key, which game_czyzderzenie writes on a first
         // run before this Start.
@@ -473,7 +470,7 @@ public class gmisje : UnityEngine.MonoBehaviour
             // Checking starts only after the saved state is loaded, so a goal already met is not
             // announced again.
             sprawdzaj = true;
-            while (sprawdzaj == x)
+            while (sprawdzaj)
             {
                 // The wait comes before the first check, so nothing is checked during the first
                 // second of a run.
@@ -492,12 +489,11 @@ public class gmisje : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void dawaj()
     {
-        bool x = true;
         // This test runs before this tick's goal checks, so when the last goal of a set is met
         // now, the set banner appears on the next tick, one second later. If all three goals were
         // saved as done before the run, it appears on the first tick. zwiekszono keeps it from
         // repeating.
-        if (done1 == x && done2 == x && done3 == x && zwiekszono == false)
+        if (done1 && done2 && done3 && zwiekszono == false)
         {
             zwiekszono = true;
             // GetComponent results are used without checks, so this object needs an AudioSource,
@@ -508,8 +504,7 @@ public class gmisje : UnityEngine.MonoBehaviour
         }
         // A value of zero or above 20 matches no branch, so no goal is checked; the record checks
         // at the end still run.
-        byte i = zestaw;
-        if (i == 1)
+        if (zestaw == 1)
         {
             // Jump and distance goals compare the live run counters with literal thresholds; the
             // text shown must be kept in step with the literal by hand.
@@ -547,7 +542,7 @@ public class gmisje : UnityEngine.MonoBehaviour
         }
         else
         {
-            if (i == 2)
+            if (zestaw == 2)
             {
                 if (done1 != true && left1 - gwiazdy <= 0)
                 {
@@ -579,7 +574,7 @@ public class gmisje : UnityEngine.MonoBehaviour
             }
             else
             {
-                if (i == 3)
+                if (zestaw == 3)
                 {
                     if (done1 != true && skoki >= 25)
                     {
@@ -610,7 +605,7 @@ public class gmisje : UnityEngine.MonoBehaviour
                 }
                 else
                 {
-                    if (i == 4)
+                    if (zestaw == 4)
                     {
                         if (done1 != true && left1 - ((liczpkt.dystans + kasa.hd)) * gra_mnoznik.ile <= 0)
                         {
@@ -639,7 +634,7 @@ public class gmisje : UnityEngine.MonoBehaviour
                     }
                     else
                     {
-                        if (i == 5)
+                        if (zestaw == 5)
                         {
                             if (done1 != true && liczpkt.dystans >= 150)
                             {
@@ -668,7 +663,7 @@ public class gmisje : UnityEngine.MonoBehaviour
                         }
                         else
                         {
-                            if (i == 6)
+                            if (zestaw == 6)
                             {
                                 if (done1 != true && skoki >= 40)
                                 {
@@ -697,7 +692,7 @@ public class gmisje : UnityEngine.MonoBehaviour
                             }
                             else
                             {
-                                if (i == 7)
+                                if (zestaw == 7)
                                 {
                                     if (done1 != true && left1 - gwiazdy <= 0)
                                     {
@@ -726,7 +721,7 @@ public class gmisje : UnityEngine.MonoBehaviour
                                 }
                                 else
                                 {
-                                    if (i == 8)
+                                    if (zestaw == 8)
                                     {
                                         if (done1 != true && skoki >= 50)
                                         {
@@ -758,7 +753,7 @@ public class gmisje : UnityEngine.MonoBehaviour
                                     }
                                     else
                                     {
-                                        if (i == 9)
+                                        if (zestaw == 9)
                                         {
                                             if (done1 != true && kasa.hd >= 200)
                                             {
@@ -787,7 +782,7 @@ public class gmisje : UnityEngine.MonoBehaviour
                                         }
                                         else
                                         {
-                                            if (i == 10)
+                                            if (zestaw == 10)
                                             {
                                                 if (done1 != true && left1 - gwiazdy <= 0)
                                                 {
@@ -816,7 +811,7 @@ public class gmisje : UnityEngine.MonoBehaviour
                                             }
                                             else
                                             {
-                                                if (i == 11)
+                                                if (zestaw == 11)
                                                 {
                                                     if (done1 != true && skoki >= 70)
                                                     {
@@ -845,7 +840,7 @@ public class gmisje : UnityEngine.MonoBehaviour
                                                 }
                                                 else
                                                 {
-                                                    if (i == 12)
+                                                    if (zestaw == 12)
                                                     {
                                                         if (done1 != true && left1 - gwiazdy <= 0)
                                                         {
@@ -874,7 +869,7 @@ public class gmisje : UnityEngine.MonoBehaviour
                                                     }
                                                     else
                                                     {
-                                                        if (i == 13)
+                                                        if (zestaw == 13)
                                                         {
                                                             if (done1 != true && liczpkt.dystans >= 500)
                                                             {
@@ -903,7 +898,7 @@ public class gmisje : UnityEngine.MonoBehaviour
                                                         }
                                                         else
                                                         {
-                                                            if (i == 14)
+                                                            if (zestaw == 14)
                                                             {
                                                                 if (done1 != true && left1 - ((liczpkt.dystans + kasa.hd)) * gra_mnoznik.ile <= 0)
                                                                 {
@@ -932,7 +927,7 @@ public class gmisje : UnityEngine.MonoBehaviour
                                                             }
                                                             else
                                                             {
-                                                                if (i == 15)
+                                                                if (zestaw == 15)
                                                                 {
                                                                     if (done1 != true && left1 - gwiazdy <= 0)
                                                                     {
@@ -961,7 +956,7 @@ public class gmisje : UnityEngine.MonoBehaviour
                                                                 }
                                                                 else
                                                                 {
-                                                                    if (i == 16)
+                                                                    if (zestaw == 16)
                                                                     {
                                                                         if (done1 != true && liczpkt.dystans >= 600)
                                                                         {
@@ -990,7 +985,7 @@ public class gmisje : UnityEngine.MonoBehaviour
                                                                     }
                                                                     else
                                                                     {
-                                                                        if (i == 17)
+                                                                        if (zestaw == 17)
                                                                         {
                                                                             if (done1 != true && left1 - ((liczpkt.dystans + kasa.hd)) * gra_mnoznik.ile <= 0)
                                                                             {
@@ -1019,7 +1014,7 @@ public class gmisje : UnityEngine.MonoBehaviour
                                                                         }
                                                                         else
                                                                         {
-                                                                            if (i == 18)
+                                                                            if (zestaw == 18)
                                                                             {
                                                                                 if (done1 != true && left1 - gwiazdy <= 0)
                                                                                 {
@@ -1048,7 +1043,7 @@ public class gmisje : UnityEngine.MonoBehaviour
                                                                             }
                                                                             else
                                                                             {
-                                                                                if (i == 19)
+                                                                                if (zestaw == 19)
                                                                                 {
                                                                                     if (done1 != true && liczpkt.dystans >= 900)
                                                                                     {
@@ -1077,7 +1072,7 @@ public class gmisje : UnityEngine.MonoBehaviour
                                                                                 }
                                                                                 else
                                                                                 {
-                                                                                    if (i == 20)
+                                                                                    if (zestaw == 20)
                                                                                     {
                                                                                         if (done1 != true && left1 - gwiazdy <= 0)
                                                                                         {

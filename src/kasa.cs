@@ -66,11 +66,10 @@ public class kasa : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider other)
     {
-        bool y = true;
         if (other.gameObject.tag == "kasa")
         {
             // While double cash is active a coin is worth 2 instead of 1.
-            if (megajump == y) hd += 2;
+            if (megajump) hd += 2;
             else hd++;
             UnityEngine.Object.Destroy(other.gameObject);
             ilekasy.GetComponent<GUIText>().text = hd.ToString();
@@ -79,7 +78,7 @@ public class kasa : MonoBehaviour
         if (other.gameObject.tag == "star")
         {
             // A star is worth 50, or 100 with double cash, and also counts towards gmisje.gwiazdy.
-            if (megajump == y) hd += 100;
+            if (megajump) hd += 100;
             else hd += 50;
             UnityEngine.Object.Destroy(other.gameObject);
             ilekasy.GetComponent<GUIText>().text = hd.ToString();
@@ -140,11 +139,10 @@ public class kasa : MonoBehaviour
 
     public virtual IEnumerator dublejumpgo()
     {
-        bool i = true;
         dublejump = true;
         // Grants a second jump right away only if the player is on the ground; in the air just one
         // jump remains.
-        if (game_czygrunt.czygrunt == i) game_czygrunt.skokow = 2;
+        if (game_czygrunt.czygrunt) game_czygrunt.skokow = 2;
         else game_czygrunt.skokow = 1;
         dubleinfocz.GetComponent<GUIText>().text = dubleczas.ToString();
         dubleinfo.GetComponent<Animation>().Play("dubleczas_poka");
@@ -163,7 +161,6 @@ public class kasa : MonoBehaviour
     /// </summary>
     public virtual IEnumerator jetpackgo()
     {
-        bool ku = true;
         jetpack = true;
         jetinfocz.GetComponent<GUIText>().text = jetczas.ToString();
         jetinfo.GetComponent<Animation>().Play("jetczas_poka");
@@ -172,7 +169,7 @@ public class kasa : MonoBehaviour
         while (jetczas > 0f)
         {
             yield return new WaitForSeconds(0.1f);
-            if (fly.guzik == ku && !biegnie.uderzyl)
+            if (fly.guzik && !biegnie.uderzyl)
             {
                 jetczas -= 0.1f;
                 // Thrust is 230 minus twice the height, so at y = 0 the push is 230, at y = 60 it

@@ -21,8 +21,7 @@ public class kasowaniedomu : MonoBehaviour
 
     public virtual IEnumerator wykryj()
     {
-        bool z = true;
-        while (wykrywac == z)
+        while (wykrywac)
         {
             yield return new WaitForSeconds(2);
             // For example, a house at z = 100 is removed once the player passes z = 150.

@@ -22,26 +22,25 @@ public class menu_back : MonoBehaviour
 
     public virtual IEnumerator OnMouseDown()
     {
-        byte i = gdzie;
-        if (i == 1)
+        if (gdzie == 1)
         {
             kamerabaza.GetComponent<Animation>().Play("kamera_misje_back");
             kamera.GetComponent<Animation>().Play("kamera_talerz");
             przyciski.GetComponent<Animation>().Play("menu_przyciski_pokaz");
         }
-        else if (i == 2)
+        else if (gdzie == 2)
         {
             kamerabaza.GetComponent<Animation>().Play("kamera_shop_back");
             kamera.GetComponent<Animation>().Play("kamera_talerz");
             przyciski.GetComponent<Animation>().Play("menu_przyciski_pokaz");
         }
-        else if (i == 3)
+        else if (gdzie == 3)
         {
             kamerabaza.GetComponent<Animation>().Play("kamera_scores_back");
             kamera.GetComponent<Animation>().Play("kamera_talerz");
             przyciski.GetComponent<Animation>().Play("menu_przyciski_pokaz");
         }
-        else if (i == 4)
+        else if (gdzie == 4)
         {
             kamerabaza.GetComponent<Animation>().Play("kamera_credits_back");
             kamera.GetComponent<Animation>().Play("kamera_talerz");
@@ -51,7 +50,7 @@ public class menu_back : MonoBehaviour
             yield return new WaitForSeconds(1);
             creditstext.SetActive(false);
         }
-        else if (i == 5)
+        else if (gdzie == 5)
         {
             kamerabaza.GetComponent<Animation>().Play("kamera_opcje_back");
             kamera.GetComponent<Animation>().Play("kamera_talerz");

@@ -80,41 +80,41 @@ public class game_generator : MonoBehaviour
 			this.tutorial.SetActive(true);
 		}
 		this.bud_dodatkowe = true;
-		// grafika sets how dense the side buildings are, through the upper bound of the roll at
-		// line 157. Value 6 turns side buildings off. Any value outside 1 to 6 leaves coile at
-		// whatever the inspector set.
-		int num = PlayerPrefs.GetInt("grafika");
-		if ((num == 1))
+		// grafika sets how dense the side buildings are, through the upper bound of the roll for a
+		// side building in generujdomy. Value 6 turns side buildings off. Any value outside 1 to 6
+		// leaves coile at whatever the inspector set.
+		int grafika = PlayerPrefs.GetInt("grafika");
+		if (grafika == 1)
 		{
 			this.coile = 8;
 		}
 		else
 		{
-			if ((num == 2))
+			if (grafika == 2)
 			{
 				this.coile = 10;
 			}
 			else
 			{
-				if ((num == 3))
+				if (grafika == 3)
 				{
 					this.coile = 14;
 				}
 				else
 				{
-					if ((num == 4))
+					if (grafika == 4)
 					{
 						this.coile = 17;
 					}
 					else
 					{
-						if ((num == 5))
+						if (grafika == 5)
 						{
 							this.coile = 25;
 						}
 						else
 						{
-							if ((num == 6))
+							if (grafika == 6)
 							{
 								this.bud_dodatkowe = false;
 							}
@@ -133,9 +133,9 @@ public class game_generator : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator generujdomy()
 	{
-		int b;
-		int num2;
-		int num;
+		int strona;
+		int rzutbud;
+		int rzut;
 		// The outer loop ends once generuj is set to false, which is checked once per building.
 		if (this.zestaw == 1)
 		{
@@ -173,50 +173,50 @@ public class game_generator : MonoBehaviour
 			// can therefore appear at most every other step, and never when bud_dodatkowe is off.
 			if (this.bud_dod_odstep && this.bud_dodatkowe)
 			{
-				// Random.Range with ints excludes the max, so num is 1 to coile-1. The chance of a
+				// Random.Range with ints excludes the max, so rzut is 1 to coile-1. The chance of a
 				// side building is 5/(coile-1): with coile 8 that is 5/7, with 25 it is 5/24.
 				// coile must be at least 2.
-				num = UnityEngine.Random.Range(1, this.coile);
-				if (((((num == 1) || (num == 2)) || (num == 3)) || (num == 4)) || (num == 5))
+				rzut = UnityEngine.Random.Range(1, this.coile);
+				if (rzut == 1 || rzut == 2 || rzut == 3 || rzut == 4 || rzut == 5)
 				{
-					num2 = UnityEngine.Random.Range(1, 8);
-					if ((num2 == 1))
+					rzutbud = UnityEngine.Random.Range(1, 8);
+					if (rzutbud == 1)
 					{
 						this.losowybud = this.b11wiezowiec_dlugi;
 					}
 					else
 					{
-						if ((num2 == 2))
+						if (rzutbud == 2)
 						{
 							this.losowybud = this.b11wiezowiec_dlugi2;
 						}
 						else
 						{
-							if ((num2 == 3))
+							if (rzutbud == 3)
 							{
 								this.losowybud = this.b12wiezowiec_dlugimax;
 							}
 							else
 							{
-								if ((num2 == 4))
+								if (rzutbud == 4)
 								{
 									this.losowybud = this.b22wiezowiec_dlugi;
 								}
 								else
 								{
-									if ((num2 == 5))
+									if (rzutbud == 5)
 									{
 										this.losowybud = this.b22wiezowiec_dlugi2;
 									}
 									else
 									{
-										if ((num2 == 6))
+										if (rzutbud == 6)
 										{
 											this.losowybud = this.b23wiezowiec_dlugimax;
 										}
 										else
 										{
-											if ((num2 == 7))
+											if (rzutbud == 7)
 											{
 												this.losowybud = this.b33wiezowiec;
 											}
@@ -226,16 +226,16 @@ public class game_generator : MonoBehaviour
 							}
 						}
 					}
-					// b is 1 or 2, choosing the right side (10 to 39) or the left side (-40 to
+					// strona is 1 or 2, choosing the right side (10 to 39) or the left side (-40 to
 					// -11). Both stay clear of the running lanes near x 0.
-					b = UnityEngine.Random.Range(1, 3);
-					if ((b == 1))
+					strona = UnityEngine.Random.Range(1, 3);
+					if (strona == 1)
 					{
 						this.ktorytorbuddod = UnityEngine.Random.Range(10, 40);
 					}
 					else
 					{
-						if ((b == 2))
+						if (strona == 2)
 						{
 							this.ktorytorbuddod = UnityEngine.Random.Range(-40, -10);
 						}
@@ -293,22 +293,22 @@ public class game_generator : MonoBehaviour
 					{
 						if ((UnityEngine.Random.Range(0, 2) == 1))
 						{
-							num = UnityEngine.Random.Range(1, 4);
-							if ((num == 1))
+							rzut = UnityEngine.Random.Range(1, 4);
+							if (rzut == 1)
 							{
 								this.rura = UnityEngine.Object.Instantiate(this.dwierury, new Vector3(this.ktorytorbud, 20.65f, this.gdzie - 1), this.dwierury.transform.rotation);
 								this.rura.SetActive(true);
 							}
 							else
 							{
-								if ((num == 2))
+								if (rzut == 2)
 								{
 									this.rura = UnityEngine.Object.Instantiate(this.dwierurywys, new Vector3(this.ktorytorbud, 20.65f, this.gdzie - 1), this.dwierurywys.transform.rotation);
 									this.rura.SetActive(true);
 								}
 								else
 								{
-									if ((num == 3))
+									if (rzut == 3)
 									{
 										this.rura = UnityEngine.Object.Instantiate(this.murek, new Vector3(this.ktorytorbud, 21.4f, this.gdzie - 1), this.murek.transform.rotation);
 										this.rura.SetActive(true);
@@ -423,22 +423,22 @@ public class game_generator : MonoBehaviour
 							{
 								if ((UnityEngine.Random.Range(0, 2) == 1))
 								{
-									num = UnityEngine.Random.Range(1, 4);
-									if ((num == 1))
+									rzut = UnityEngine.Random.Range(1, 4);
+									if (rzut == 1)
 									{
 										this.rura = UnityEngine.Object.Instantiate(this.dwierury, new Vector3(this.ktorytorbud, 29.1f, this.gdzie - 1), this.dwierury.transform.rotation);
 										this.rura.SetActive(true);
 									}
 									else
 									{
-										if ((num == 2))
+										if (rzut == 2)
 										{
 											this.rura = UnityEngine.Object.Instantiate(this.dwierurywys, new Vector3(this.ktorytorbud, 29.1f, this.gdzie - 1), this.dwierurywys.transform.rotation);
 											this.rura.SetActive(true);
 										}
 										else
 										{
-											if ((num == 3))
+											if (rzut == 3)
 											{
 												this.rura = UnityEngine.Object.Instantiate(this.murek, new Vector3(this.ktorytorbud, 29.8f, this.gdzie - 1), this.murek.transform.rotation);
 												this.rura.SetActive(true);
@@ -659,20 +659,20 @@ public class game_generator : MonoBehaviour
 	/// </summary>
 	public virtual void losujtor()
 	{
-		int num = UnityEngine.Random.Range(1, 4);
-		if ((num == 1))
+		int rzut = UnityEngine.Random.Range(1, 4);
+		if (rzut == 1)
 		{
 			this.ktorytor = -2;
 		}
 		else
 		{
-			if ((num == 2))
+			if (rzut == 2)
 			{
 				this.ktorytor = 0;
 			}
 			else
 			{
-				if ((num == 3))
+				if (rzut == 3)
 				{
 					this.ktorytor = 2;
 				}
@@ -682,20 +682,20 @@ public class game_generator : MonoBehaviour
 
 	public virtual void losujtorbud()
 	{
-		int num = UnityEngine.Random.Range(1, 4);
-		if ((num == 1))
+		int rzut = UnityEngine.Random.Range(1, 4);
+		if (rzut == 1)
 		{
 			this.ktorytorbud = -2;
 		}
 		else
 		{
-			if ((num == 2))
+			if (rzut == 2)
 			{
 				this.ktorytorbud = 0;
 			}
 			else
 			{
-				if ((num == 3))
+				if (rzut == 3)
 				{
 					this.ktorytorbud = 2;
 				}
@@ -782,20 +782,20 @@ public class game_generator : MonoBehaviour
 		// jetpack. Each one is set 6 units before the building centre with its own height offset.
 		if ((UnityEngine.Random.Range(1, 3) == 1))
 		{
-			int num = UnityEngine.Random.Range(1, 4);
-			if ((num == 1))
+			int rzut = UnityEngine.Random.Range(1, 4);
+			if (rzut == 1)
 			{
 				this.bonus = UnityEngine.Object.Instantiate(this.megajump, new Vector3(this.ktorytor + this.ktorytorbud, this.wys + 0.7f, this.gdzie - 6f), this.megajump.transform.rotation);
 			}
 			else
 			{
-				if ((num == 2))
+				if (rzut == 2)
 				{
 					this.bonus = UnityEngine.Object.Instantiate(this.dublejump, new Vector3(this.ktorytor + this.ktorytorbud, this.wys + 0.1f, this.gdzie - 6f), this.dublejump.transform.rotation);
 				}
 				else
 				{
-					if ((num == 3))
+					if (rzut == 3)
 					{
 						this.bonus = UnityEngine.Object.Instantiate(this.jetpack, new Vector3(this.ktorytor + this.ktorytorbud, this.wys, this.gdzie - 6f), this.jetpack.transform.rotation);
 					}
@@ -836,50 +836,50 @@ public class game_generator : MonoBehaviour
 	/// </summary>
 	public virtual void losujprzeszkode()
 	{
-		int num = UnityEngine.Random.Range(1, 9);
-		if ((num == 1))
+		int rzut = UnityEngine.Random.Range(1, 9);
+		if (rzut == 1)
 		{
 			this.wylosprzeszkod = this.komin;
 		}
 		else
 		{
-			if ((num == 2))
+			if (rzut == 2)
 			{
 				this.wylosprzeszkod = this.satelita;
 			}
 			else
 			{
-				if ((num == 3))
+				if (rzut == 3)
 				{
 					this.wylosprzeszkod = this.antena;
 				}
 				else
 				{
-					if ((num == 4))
+					if (rzut == 4)
 					{
 						this.wylosprzeszkod = this.klima;
 					}
 					else
 					{
-						if ((num == 5))
+						if (rzut == 5)
 						{
 							this.wylosprzeszkod = this.wentylacja;
 						}
 						else
 						{
-							if ((num == 6))
+							if (rzut == 6)
 							{
 								this.wylosprzeszkod = this.wielka_antena;
 							}
 							else
 							{
-								if ((num == 7))
+								if (rzut == 7)
 								{
 									this.wylosprzeszkod = this.dwakominy;
 								}
 								else
 								{
-									if ((num == 8))
+									if (rzut == 8)
 									{
 										this.wylosprzeszkod = this.niebieskiecos;
 									}
@@ -898,14 +898,14 @@ public class game_generator : MonoBehaviour
 	/// </summary>
 	public virtual void losujbud11()
 	{
-		int num = UnityEngine.Random.Range(1, 3);
-		if ((num == 1))
+		int rzut = UnityEngine.Random.Range(1, 3);
+		if (rzut == 1)
 		{
 			this.losowybud = this.b11wiezowiec_dlugi;
 		}
 		else
 		{
-			if ((num == 2))
+			if (rzut == 2)
 			{
 				this.losowybud = this.b11wiezowiec_dlugi2;
 			}
@@ -914,14 +914,14 @@ public class game_generator : MonoBehaviour
 
 	public virtual void losujbud22()
 	{
-		int num = UnityEngine.Random.Range(1, 3);
-		if ((num == 1))
+		int rzut = UnityEngine.Random.Range(1, 3);
+		if (rzut == 1)
 		{
 			this.losowybud = this.b22wiezowiec_dlugi;
 		}
 		else
 		{
-			if ((num == 2))
+			if (rzut == 2)
 			{
 				this.losowybud = this.b22wiezowiec_dlugi2;
 			}

@@ -1151,7 +1151,6 @@ public class gmisje : UnityEngine.MonoBehaviour
         // banner stays visible.
         yield return new UnityEngine.WaitForSeconds(2.5f);
         newscore.SetActive(false);
-        yield break;
     }
 
     /// <summary>
@@ -1164,7 +1163,6 @@ public class gmisje : UnityEngine.MonoBehaviour
         newdistance.GetComponent<UnityEngine.Animation>().Play("new_distance");
         yield return new UnityEngine.WaitForSeconds(2.5f);
         newdistance.SetActive(false);
-        yield break;
     }
 
     public virtual void Main()

@@ -15,11 +15,9 @@ public class gra_mnoznik : MonoBehaviour
     {
         ile = PlayerPrefs.GetInt("zestaw");
         this.gameObject.GetComponent<GUIText>().text = "x" + PlayerPrefs.GetInt("zestaw");
-        return;
     }
 
     public virtual void Main()
     {
-        return;
     }
 }

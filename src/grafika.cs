@@ -111,7 +111,6 @@ public class grafika : MonoBehaviour
             sciana33_dachx4.material.shader = Shader.Find("Mobile/Diffuse");
             sciana33_dachx5.material.shader = Shader.Find("Mobile/Diffuse");
         }
-        return;
     }
 
     /// <summary>
@@ -149,11 +148,9 @@ public class grafika : MonoBehaviour
 
     public virtual void Update()
     {
-        return;
     }
 
     public virtual void Main()
     {
-        return;
     }
 }

@@ -61,7 +61,6 @@ public class kasa : MonoBehaviour
         megajump = false;
         dublejump = false;
         jetpack = false;
-        return;
     }
 
     public virtual void OnTriggerEnter(Collider other)
@@ -115,7 +114,6 @@ public class kasa : MonoBehaviour
             jetinfocz.GetComponent<GUIText>().text = (Mathf.Round(jetczas * 100f) / 100f).ToString();
             if (!jetpack) StartCoroutine(jetpackgo());
         }
-        return;
     }
 
     /// <summary>
@@ -199,6 +197,5 @@ public class kasa : MonoBehaviour
 
     public virtual void Main()
     {
-        return;
     }
 }

@@ -9,6 +9,5 @@ public class kasowanie_kasy : MonoBehaviour
 {
     public virtual void Main()
     {
-        return;
     }
 }

@@ -16,7 +16,6 @@ public class kasowaniedomu : MonoBehaviour
     {
         wykrywac = true;
         StartCoroutine(wykryj());
-        return;
     }
 
     public virtual IEnumerator wykryj()
@@ -31,6 +30,5 @@ public class kasowaniedomu : MonoBehaviour
 
     public virtual void Main()
     {
-        return;
     }
 }

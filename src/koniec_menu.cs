@@ -23,6 +23,5 @@ public class koniec_menu : MonoBehaviour
 
     public virtual void Main()
     {
-        return;
     }
 }

@@ -23,6 +23,5 @@ public class koniec_restart : MonoBehaviour
 
     public virtual void Main()
     {
-        return;
     }
 }

@@ -33,6 +33,5 @@ public class liczpkt : MonoBehaviour
 
     public virtual void Main()
     {
-        return;
     }
 }

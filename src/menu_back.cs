@@ -60,6 +60,5 @@ public class menu_back : MonoBehaviour
 
     public virtual void Main()
     {
-        return;
     }
 }

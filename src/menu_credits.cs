@@ -25,6 +25,5 @@ public class menu_credits : MonoBehaviour
 
     public virtual void Main()
     {
-        return;
     }
 }

@@ -161,7 +161,7 @@ public class game_generator : MonoBehaviour
 		{
 			// This polls once a second instead of every frame. Generation stalls while gdzie is
 			// more than 300 ahead of ziom and resumes as the player closes in.
-			while (((this.gdzie - 300f) > this.ziom.transform.position.z))
+			while (this.gdzie - 300f > this.ziom.transform.position.z)
 			{
 				yield return new WaitForSeconds(1);
 			}
@@ -277,7 +277,7 @@ public class game_generator : MonoBehaviour
 					// here.
 					this.wys = 21.1f;
 					this.generujhajs();
-					if ((this.moznaschody == false))
+					if (this.moznaschody == false)
 					{
 						UnityEngine.Random.Range(1, 4);
 					}
@@ -291,7 +291,7 @@ public class game_generator : MonoBehaviour
 					// ktorytor offset.
 					if (this.moznaschody)
 					{
-						if ((UnityEngine.Random.Range(0, 2) == 1))
+						if (UnityEngine.Random.Range(0, 2) == 1)
 						{
 							rzut = UnityEngine.Random.Range(1, 4);
 							if (rzut == 1)
@@ -385,7 +385,7 @@ public class game_generator : MonoBehaviour
 						this.generujhajs();
 						// This extra obstacle, star and power-up only happen right after a stair
 						// building.
-						if ((this.moznaschody == false))
+						if (this.moznaschody == false)
 						{
 							this.losujtor();
 							this.losujprzeszkode();
@@ -421,7 +421,7 @@ public class game_generator : MonoBehaviour
 							this.czygwiazda();
 							if (this.moznaschody)
 							{
-								if ((UnityEngine.Random.Range(0, 2) == 1))
+								if (UnityEngine.Random.Range(0, 2) == 1)
 								{
 									rzut = UnityEngine.Random.Range(1, 4);
 									if (rzut == 1)
@@ -535,7 +535,7 @@ public class game_generator : MonoBehaviour
 							this.losujtor();
 							this.wys = 21.1f;
 							this.generujhajs();
-							if ((this.moznaschody == false))
+							if (this.moznaschody == false)
 							{
 								this.losujtor();
 								this.losujprzeszkode();
@@ -711,7 +711,7 @@ public class game_generator : MonoBehaviour
 	public virtual void generujhajs()
 	{
 		this.skadrzucac = UnityEngine.Random.Range(1, 9);
-		while ((this.skadrzucac <= UnityEngine.Random.Range(9, 18)))
+		while (this.skadrzucac <= UnityEngine.Random.Range(9, 18))
 		{
 			this.bonus = UnityEngine.Object.Instantiate(this.kasa, new Vector3(this.ktorytor + this.ktorytorbud, this.wys, this.gdziestart + this.skadrzucac), this.kasa.transform.rotation);
 			this.bonus.SetActive(true);
@@ -726,7 +726,7 @@ public class game_generator : MonoBehaviour
 	public virtual void generujhajskrotki()
 	{
 		this.skadrzucac = UnityEngine.Random.Range(1, 4);
-		while ((this.skadrzucac <= UnityEngine.Random.Range(5, 8)))
+		while (this.skadrzucac <= UnityEngine.Random.Range(5, 8))
 		{
 			this.bonus = UnityEngine.Object.Instantiate(this.kasa, new Vector3(this.ktorytor + this.ktorytorbud, this.wys, this.gdziestart + this.skadrzucac), this.kasa.transform.rotation);
 			this.bonus.SetActive(true);
@@ -742,7 +742,7 @@ public class game_generator : MonoBehaviour
 	public virtual void generujhajsschodami()
 	{
 		this.skadrzucac = UnityEngine.Random.Range(1, 9);
-		while ((this.skadrzucac <= UnityEngine.Random.Range(9, 24)))
+		while (this.skadrzucac <= UnityEngine.Random.Range(9, 24))
 		{
 			this.bonus = UnityEngine.Object.Instantiate(this.kasa, new Vector3(this.ktorytor + this.ktorytorbud, this.wys + (this.skadrzucac * 0.6f), this.gdziestart + this.skadrzucac), this.kasa.transform.rotation);
 			this.bonus.SetActive(true);
@@ -757,7 +757,7 @@ public class game_generator : MonoBehaviour
 	public virtual void generujhajsschodami2()
 	{
 		this.skadrzucac = UnityEngine.Random.Range(1, 9);
-		while ((this.skadrzucac <= UnityEngine.Random.Range(9, 24)))
+		while (this.skadrzucac <= UnityEngine.Random.Range(9, 24))
 		{
 			this.bonus = UnityEngine.Object.Instantiate(this.kasa, new Vector3(this.ktorytor + this.ktorytorbud, this.wys + (this.skadrzucac * 0.53f), this.gdziestart + this.skadrzucac), this.kasa.transform.rotation);
 			this.bonus.SetActive(true);
@@ -772,7 +772,7 @@ public class game_generator : MonoBehaviour
 	/// </summary>
 	public virtual void czygwiazda()
 	{
-		if ((UnityEngine.Random.Range(0, 6) == 1))
+		if (UnityEngine.Random.Range(0, 6) == 1)
 		{
 			this.bonus = UnityEngine.Object.Instantiate(this.star, new Vector3(this.ktorytor + this.ktorytorbud, this.wys + 0.3f, this.gdzie - 4f), this.star.transform.rotation);
 			this.bonus.SetActive(true);
@@ -780,7 +780,7 @@ public class game_generator : MonoBehaviour
 		this.losujtor();
 		// There is a 1 in 2 chance of a power-up, chosen evenly from megajump, dublejump and
 		// jetpack. Each one is set 6 units before the building centre with its own height offset.
-		if ((UnityEngine.Random.Range(1, 3) == 1))
+		if (UnityEngine.Random.Range(1, 3) == 1)
 		{
 			int rzut = UnityEngine.Random.Range(1, 4);
 			if (rzut == 1)
@@ -811,7 +811,7 @@ public class game_generator : MonoBehaviour
 	/// </summary>
 	public virtual void czygwiazdaschody23()
 	{
-		if ((UnityEngine.Random.Range(0, 7) == 1))
+		if (UnityEngine.Random.Range(0, 7) == 1)
 		{
 			this.bonus = UnityEngine.Object.Instantiate(this.star, new Vector3(this.ktorytor + this.ktorytorbud, this.wys + 8.5f, this.gdzie + 3.5f), this.star.transform.rotation);
 			this.bonus.SetActive(true);
@@ -823,7 +823,7 @@ public class game_generator : MonoBehaviour
 	/// </summary>
 	public virtual void czygwiazdaschody12()
 	{
-		if ((UnityEngine.Random.Range(0, 7) == 1))
+		if (UnityEngine.Random.Range(0, 7) == 1)
 		{
 			this.bonus = UnityEngine.Object.Instantiate(this.star, new Vector3(this.ktorytor + this.ktorytorbud, this.wys + 9.4f, this.gdzie + 3.5f), this.star.transform.rotation);
 			this.bonus.SetActive(true);

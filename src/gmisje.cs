@@ -498,7 +498,7 @@ public class gmisje : UnityEngine.MonoBehaviour
             zwiekszono = true;
             // GetComponent results are used without checks, so this object needs an AudioSource,
             // and the banner objects need GUIText and Animation components.
-            allmzakonczona_co.GetComponent<UnityEngine.GUIText>().text = ("of SET " + zestaw.ToString());
+            allmzakonczona_co.GetComponent<UnityEngine.GUIText>().text = "of SET " + zestaw.ToString();
             allmzakonczona.GetComponent<UnityEngine.Animation>().Play("koniec_zestawu");
             this.GetComponent<UnityEngine.AudioSource>().PlayOneShot(misjaokall);
         }
@@ -563,7 +563,7 @@ public class gmisje : UnityEngine.MonoBehaviour
                 // Points are (dystans + hd) * ile, the same formula as the record check below. For
                 // example, with dystans 120, hd 30 and ile 2, points are 300, so a target of 500
                 // gives 500 - 300 = 200 and the goal is not yet met.
-                if (done3 != true && left3 - ((liczpkt.dystans + kasa.hd)) * gra_mnoznik.ile <= 0)
+                if (done3 != true && left3 - (liczpkt.dystans + kasa.hd) * gra_mnoznik.ile <= 0)
                 {
                     done3 = true;
                     mzakonczona_co.GetComponent<UnityEngine.GUIText>().text = "'Get 500points'";
@@ -607,7 +607,7 @@ public class gmisje : UnityEngine.MonoBehaviour
                 {
                     if (zestaw == 4)
                     {
-                        if (done1 != true && left1 - ((liczpkt.dystans + kasa.hd)) * gra_mnoznik.ile <= 0)
+                        if (done1 != true && left1 - (liczpkt.dystans + kasa.hd) * gra_mnoznik.ile <= 0)
                         {
                             done1 = true;
                             mzakonczona_co.GetComponent<UnityEngine.GUIText>().text = "'Get 1500points'";
@@ -681,7 +681,7 @@ public class gmisje : UnityEngine.MonoBehaviour
                                     this.GetComponent<UnityEngine.AudioSource>().PlayOneShot(misjaok);
                                     UnityEngine.PlayerPrefs.SetInt("6b", 1);
                                 }
-                                if (done3 != true && left3 - ((liczpkt.dystans + kasa.hd)) * gra_mnoznik.ile <= 0)
+                                if (done3 != true && left3 - (liczpkt.dystans + kasa.hd) * gra_mnoznik.ile <= 0)
                                 {
                                     done3 = true;
                                     mzakonczona_co.GetComponent<UnityEngine.GUIText>().text = "'Get 6000points'";
@@ -734,7 +734,7 @@ public class gmisje : UnityEngine.MonoBehaviour
                                         // The points goal here uses left2, which Start loads from
                                         // "8bl"; the star goal below uses left3, loaded from
                                         // "8cl".
-                                        if (done2 != true && left2 - ((liczpkt.dystans + kasa.hd)) * gra_mnoznik.ile <= 0)
+                                        if (done2 != true && left2 - (liczpkt.dystans + kasa.hd) * gra_mnoznik.ile <= 0)
                                         {
                                             done2 = true;
                                             mzakonczona_co.GetComponent<UnityEngine.GUIText>().text = "'Get 10000points'";
@@ -821,7 +821,7 @@ public class gmisje : UnityEngine.MonoBehaviour
                                                         this.GetComponent<UnityEngine.AudioSource>().PlayOneShot(misjaok);
                                                         UnityEngine.PlayerPrefs.SetInt("11a", 1);
                                                     }
-                                                    if (done2 != true && left2 - ((liczpkt.dystans + kasa.hd)) * gra_mnoznik.ile <= 0)
+                                                    if (done2 != true && left2 - (liczpkt.dystans + kasa.hd) * gra_mnoznik.ile <= 0)
                                                     {
                                                         done2 = true;
                                                         mzakonczona_co.GetComponent<UnityEngine.GUIText>().text = "'Get 15000points'";
@@ -858,7 +858,7 @@ public class gmisje : UnityEngine.MonoBehaviour
                                                             this.GetComponent<UnityEngine.AudioSource>().PlayOneShot(misjaok);
                                                             UnityEngine.PlayerPrefs.SetInt("12b", 1);
                                                         }
-                                                        if (done3 != true && left3 - ((liczpkt.dystans + kasa.hd)) * gra_mnoznik.ile <= 0)
+                                                        if (done3 != true && left3 - (liczpkt.dystans + kasa.hd) * gra_mnoznik.ile <= 0)
                                                         {
                                                             done3 = true;
                                                             mzakonczona_co.GetComponent<UnityEngine.GUIText>().text = "'Get 20000points'";
@@ -900,7 +900,7 @@ public class gmisje : UnityEngine.MonoBehaviour
                                                         {
                                                             if (zestaw == 14)
                                                             {
-                                                                if (done1 != true && left1 - ((liczpkt.dystans + kasa.hd)) * gra_mnoznik.ile <= 0)
+                                                                if (done1 != true && left1 - (liczpkt.dystans + kasa.hd) * gra_mnoznik.ile <= 0)
                                                                 {
                                                                     done1 = true;
                                                                     mzakonczona_co.GetComponent<UnityEngine.GUIText>().text = "'Get 30000points'";
@@ -945,7 +945,7 @@ public class gmisje : UnityEngine.MonoBehaviour
                                                                         this.GetComponent<UnityEngine.AudioSource>().PlayOneShot(misjaok);
                                                                         UnityEngine.PlayerPrefs.SetInt("15b", 1);
                                                                     }
-                                                                    if (done3 != true && left3 - ((liczpkt.dystans + kasa.hd)) * gra_mnoznik.ile <= 0)
+                                                                    if (done3 != true && left3 - (liczpkt.dystans + kasa.hd) * gra_mnoznik.ile <= 0)
                                                                     {
                                                                         done3 = true;
                                                                         mzakonczona_co.GetComponent<UnityEngine.GUIText>().text = "'Get 50000points'";
@@ -987,7 +987,7 @@ public class gmisje : UnityEngine.MonoBehaviour
                                                                     {
                                                                         if (zestaw == 17)
                                                                         {
-                                                                            if (done1 != true && left1 - ((liczpkt.dystans + kasa.hd)) * gra_mnoznik.ile <= 0)
+                                                                            if (done1 != true && left1 - (liczpkt.dystans + kasa.hd) * gra_mnoznik.ile <= 0)
                                                                             {
                                                                                 done1 = true;
                                                                                 mzakonczona_co.GetComponent<UnityEngine.GUIText>().text = "'Get 80000points'";
@@ -1032,7 +1032,7 @@ public class gmisje : UnityEngine.MonoBehaviour
                                                                                     this.GetComponent<UnityEngine.AudioSource>().PlayOneShot(misjaok);
                                                                                     UnityEngine.PlayerPrefs.SetInt("18b", 1);
                                                                                 }
-                                                                                if (done3 != true && left3 - ((liczpkt.dystans + kasa.hd)) * gra_mnoznik.ile <= 0)
+                                                                                if (done3 != true && left3 - (liczpkt.dystans + kasa.hd) * gra_mnoznik.ile <= 0)
                                                                                 {
                                                                                     done3 = true;
                                                                                     mzakonczona_co.GetComponent<UnityEngine.GUIText>().text = "'Get 120000points'";
@@ -1086,7 +1086,7 @@ public class gmisje : UnityEngine.MonoBehaviour
                                                                                         // "20bl" value; the product (dystans + hd) * ile is
                                                                                         // computed in whatever type those fields have, so
                                                                                         // very large values depend on that type's range.
-                                                                                        if (done2 != true && left2 - ((liczpkt.dystans + kasa.hd)) * gra_mnoznik.ile <= 0)
+                                                                                        if (done2 != true && left2 - (liczpkt.dystans + kasa.hd) * gra_mnoznik.ile <= 0)
                                                                                         {
                                                                                             done2 = true;
                                                                                             mzakonczona_co.GetComponent<UnityEngine.GUIText>().text = "'Get 1000000points'";
@@ -1124,7 +1124,7 @@ public class gmisje : UnityEngine.MonoBehaviour
         }
         // The comparison is strict, so merely equalling the old record shows no banner. The zal
         // flags make each banner fire once per run, because the stored record is not re-read here.
-        if ((((liczpkt.dystans + kasa.hd)) * gra_mnoznik.ile) > staryrecpkt && !staryrecpktzal)
+        if ((liczpkt.dystans + kasa.hd) * gra_mnoznik.ile > staryrecpkt && !staryrecpktzal)
         {
             staryrecpktzal = true;
             // Started as a coroutine so the 2.5 second display does not block the once-a-second

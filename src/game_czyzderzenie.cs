@@ -111,7 +111,7 @@ public class game_czyzderzenie : MonoBehaviour
 
 	public GameObject tlo10;
 
-	public byte tlo = default(byte);
+	public byte tlo;
 
 	public GameObject kontrole_obj;
 

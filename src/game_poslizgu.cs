@@ -13,7 +13,6 @@ public class game_poslizgu : MonoBehaviour
     [NonSerialized]
     public static bool niewstawaj;
     public GameObject cialo;
-    public game_poslizgu() {}
     public void OnTriggerEnter(Collider other)
     {
         if (other.gameObject.tag == "rury")

@@ -240,16 +240,8 @@ namespace UnityEngine
 
 	public static class QualitySettings
 	{
-		static int poziom;
-
-		public static int GetQualityLevel()
-		{
-			return poziom;
-		}
-
 		public static void SetQualityLevel(int index)
 		{
-			poziom = index;
 			Engine.Say("quality " + index);
 		}
 	}

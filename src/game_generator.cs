@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using UnityEngine;
-using Object = System.Object;
 
 /// <summary>
 /// Builds the course as a coroutine loop that keeps gdzie, the z of the next building, at most

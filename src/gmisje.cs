@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 
 [Serializable]
 public class gmisje : UnityEngine.MonoBehaviour
